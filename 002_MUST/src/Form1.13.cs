@@ -7,17 +7,11 @@ using System.Drawing.Imaging;
 using System.Windows;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.SqlClient;
-using Excel = Microsoft.Office.Interop.Excel;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Security.Cryptography;
 using Kitware.VTK;
-using Newtonsoft.Json;
 using System.Runtime.Remoting.Messaging;
 using Microsoft.SqlServer.Server;
 using System.Data.OleDb;
-using Newtonsoft.Json.Serialization;
-using Newtonsoft.Json.Linq;
 using System.Security.Principal;
 using System.DirectoryServices;
 using CAMRDA_License;
@@ -30,19 +24,14 @@ namespace MUST
     {
 #region MUSTProfile Design Form
 
-        public int direction;
-        public double Time;
 
 
-        private DataGridView dataGridView_Input_PlotType;
-        private ComboBox comboBox_Input_PlotType;
 
 
 
 
         
         #region Input Profile
-        private MUSTProfile MUSTProfile;        
 
       
         

@@ -3,7 +3,6 @@ using System;
 using System.Text.Json;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using pb = Kitware.VTK.vtkPointSource;
 using CAMRDA_License;
 using System.Collections.Concurrent;
 using System.Text.Json.Serialization;

@@ -623,6 +623,24 @@ namespace MUST
             chart_sourcefunction.ChartAreas[0].AxisY.ScaleView.ZoomReset(0);
         }
 
+        private void contextMenuStrip1Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // Keeps the name of the chart the menu was opened on, for toolStripMenuItem1_Click.
+            whichcontrol_name = contextMenuStrip1.SourceControl.Name;
+        }
+
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog = new SaveFileDialog();
+            saveFileDialog.Filter = "PNG Image|*.png";
+            saveFileDialog.FileName = whichcontrol_name + ".png";
+            if (saveFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                Chart chart = (Chart)Controls.Find(whichcontrol_name, true)[0];
+                chart.SaveImage(saveFileDialog.FileName, ChartImageFormat.Png);
+            }
+        }
+
         private void registerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The activation dialog is given the product name from the running executable's

@@ -6,21 +6,13 @@ using System.IO.Ports;
 using Kitware.VTK;
 using System.Diagnostics;
 using System.IO;
-using static MUST.Intervention;
-using MathNet.Numerics.LinearAlgebra;
-using MathNet.Numerics.LinearAlgebra.Complex;
 using System.Numerics;
 using System.Text.Json;
-using ComputerInformation;
 using static System.Collections.Specialized.BitVector32;
-using static MUST.MUSTfanction;
 using static System.Resources.ResXFileRef;
 using System.Data.Common;
 using System.ComponentModel.Design.Serialization;
-using System.Windows.Media.Media3D;
-using MIT.StochMT3Dpls;
 using System.Net.NetworkInformation;
-using DORBERIX;
 
 
 

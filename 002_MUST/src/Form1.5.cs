@@ -10,8 +10,6 @@ namespace MUST
     public partial class Form1 : Form
     {
 
-        Result_animation result_Animation = new Result_animation();
-        public static int concentration_risk;
 
         private void comboBox_result_SelectCOCs_SelectionChangeCommitted(object sender, EventArgs e) // COC 선택
         {

@@ -8,7 +8,6 @@ namespace MUST
     using System.Text.Json;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
-    using DORBERIX_License;
     using Kitware.VTK;
     using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 

@@ -18,7 +18,6 @@ namespace MUST
         private Interaction_Area_1D interaction_Area_1D = new Interaction_Area_1D();
         private Interaction_Area_SourceRegion Interaction_Area_SourceRegion = new Interaction_Area_SourceRegion();
         private MUSTProfile MUSTProfile = new MUSTProfile();
-        private Domain_information Domain_information = new Domain_information();
         private Result_animation result_Animation;
         Result_Plane Result_Plane;
 
@@ -122,10 +121,6 @@ namespace MUST
         /// These are static, so the domain size, dimension and simulation time are shared by every
         /// Form1 instance and visible to other forms without a reference.
         /// </summary>
-        public static double l;
-        public static double w;
-        public static double h;
-        public static int dimension;
         public static double simulation_time;
 
         public double px;

@@ -25,7 +25,13 @@ namespace MUST
             // The main thread waits one second so the splash screen is shown before Form1 is
             // constructed.
             System.Threading.Thread.Sleep(1000);
-            Application.Run(new Form1());
+            // Form1 disposes itself when the licence check fails; only a form that passed it is
+            // run.
+            Form1 form1 = new Form1();
+            if (!form1.IsDisposed)
+            {
+                Application.Run(form1);
+            }
         }
 
         public static void SplasScreen()

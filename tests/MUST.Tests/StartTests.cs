@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MUST.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MustWithRefusedLicenceShowsTheSplashAndEnds()
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "MUST.exe")
+            {
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory,
+                UseShellExecute = false,
+                RedirectStandardError = true,
+            };
+            using (Process must = Process.Start(start))
+            {
+                string errors = must.StandardError.ReadToEnd();
+                Assert.True(must.WaitForExit(60000));
+                Assert.Equal(0, must.ExitCode);
+                Assert.DoesNotContain("Exception", errors);
+            }
+        }
+
+        [Fact]
+        public void ActivationIsRefused()
+        {
+            using (CAMRDA_License.frmActivation activation = new CAMRDA_License.frmActivation(Directory.GetCurrentDirectory(), "MUST"))
+            {
+                activation.Show();
+                activation.Controls.Find("textBox_ProductKey", false)[0].Text = "ABCDE-12345-FGHIJ-67890";
+                ((Button)activation.Controls.Find("bt_Activate", false)[0]).PerformClick();
+                Assert.Contains("refused", activation.Controls.Find("label_Status", false)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void SetupCopiesTheLicenceAndAsksBeforeReplacingIt()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string installed = Path.Combine(appData, "MUST", "License.lic");
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "License.lic");
+            MethodInfo main = Assembly.Load("SetupCustAction").GetType("SetupCustAction.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            string before = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
+            try
+            {
+                File.WriteAllText(shipped, "first");
+                main.Invoke(null, new object[] { new string[0] });
+                Assert.Equal("first", File.ReadAllText(installed));
+
+                File.WriteAllText(shipped, "second");
+                using (Dialogs dialogs = new Dialogs { Answer = DialogResult.No })
+                {
+                    main.Invoke(null, new object[] { new string[0] });
+                    Assert.Equal(new[] { "Update existing license" }, dialogs.Messages);
+                }
+                Assert.Equal("first", File.ReadAllText(installed));
+
+                using (new Dialogs { Answer = DialogResult.Yes })
+                {
+                    main.Invoke(null, new object[] { new string[0] });
+                }
+                Assert.Equal("second", File.ReadAllText(installed));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", before);
+                File.Delete(shipped);
+            }
+        }
+    }
+}
