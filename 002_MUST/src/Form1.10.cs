@@ -224,10 +224,9 @@ namespace MUST
                                 if (sourceconcentration < 0)
                                 {
                                     MessageBox.Show("invalid input. The Region 1 source concentration connot be negative.");
-                                    dataGridView_timedependent_source1.Rows[species].Cells[1].Value = 1.0;
-                                    // After a negative entry, the first time column of that
-                                    // species is reset to 1.0. The method returns before the chart
-                                    // is rebuilt.
+                                    dataGridView_timedependent_source1.Rows[species].Cells[number_concentration + 1].Value = 1.0;
+                                    // After a negative entry, the cell that failed is reset to
+                                    // 1.0. The method returns before the chart is rebuilt.
                                     data[number_concentration] = 1; return;
                                 }
                                 data[number_concentration] = sourceconcentration;
@@ -235,7 +234,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 1 source concentration Should be numeric.");
-                                dataGridView_timedependent_source1.Rows[species].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source1.Rows[species].Cells[number_concentration + 1].Value = 1.0;
                                 return;
                             }
                             // the concentration value
@@ -504,9 +503,7 @@ namespace MUST
                                                 else
                                                 {
                                                     MessageBox.Show("The Source Decay Should be number.");
-                                                    // On an unparsable rate it is row 0's decay cell
-                                                    // that is reset, not row i.
-                                                    dataGridView_Input_SourceDecay.Rows[0].Cells[2].Value = 0; return;
+                                                    dataGridView_Input_SourceDecay.Rows[i].Cells[2].Value = 0; return;
                                                 }
                                             }
                                         }
@@ -649,17 +646,14 @@ namespace MUST
                                             else
                                             {
                                                 MessageBox.Show("invalid input. Source Decay Should be numeric.");
-                                                // On an unparsable rate the reset targets row 0, and
-                                                // on an unparsable concentration line 566 resets row
-                                                // 0's first column, whichever row failed.
-                                                dataGridView_Input_SourceDecay.Rows[0].Cells[2].Value = 0; return;
+                                                dataGridView_Input_SourceDecay.Rows[i].Cells[2].Value = 0; return;
                                             }
                                         }
                                     }
                                     else
                                     {
                                         MessageBox.Show("invalid input. Source Concentration Should be numeric.");
-                                        dataGridView_Input_SourceConcentration.Rows[0].Cells[1].Value = 1.0; return;
+                                        dataGridView_Input_SourceConcentration.Rows[i].Cells[j + 1].Value = 1.0; return;
                                     }
                                 }
                             }

@@ -61,11 +61,11 @@ namespace MUST
                                 if (result < 0)
                                 {
                                     MessageBox.Show("invalid input. The Region 1 source concentration connot be negative.");
-                                    // The reset is written to the first time column of the row,
-                                    // whatever cell was edited. Setting a cell Value raises
-                                    // CellValueChanged again, so this handler runs once more with
-                                    // the new value before the outer call returns.
-                                    dataGridView_timedependent_source1.Rows[numrow].Cells[1].Value = 1.0;
+                                    // The reset is written to the cell that failed. Setting a
+                                    // cell Value raises CellValueChanged again, so this handler
+                                    // runs once more with the new value before the outer call
+                                    // returns.
+                                    dataGridView_timedependent_source1.Rows[numrow].Cells[i + 1].Value = 1.0;
                                     data[i] = 1;
                                     return;
                                 }
@@ -77,10 +77,9 @@ namespace MUST
                             else
                             {
                                 // Text that does not parse is handled like a negative value: the
-                                // first time column of the row is reset to 1.0 and the method
-                                // returns early. The data slot is left as it was.
+                                // cell is reset to 1.0 and the method returns early. The data slot is left as it was.
                                 MessageBox.Show("invalid input. The Region 1 source concentration should be numeric.");
-                                dataGridView_timedependent_source1.Rows[numrow].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source1.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;
                             }
                             // The x value is the column index, so the points are evenly spaced
@@ -303,7 +302,7 @@ namespace MUST
                                     MessageBox.Show("invalid input. The Region 2 source concentration connot be negative.");
                                     // Writing this cell raises this handler again before the early
                                     // return, as in Region 1.
-                                    dataGridView_timedependent_source2.Rows[numrow].Cells[1].Value = 1.0;
+                                    dataGridView_timedependent_source2.Rows[numrow].Cells[i + 1].Value = 1.0;
                                     data[i] = 1;
                                     return;
                                 }
@@ -313,7 +312,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 2 source concentration should be numeric.");
-                                dataGridView_timedependent_source2.Rows[numrow].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source2.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;
                             }
                             time[i] = i;
@@ -398,7 +397,7 @@ namespace MUST
                                     MessageBox.Show("invalid input. The Region 3 source concentration connot be negative.");
                                     // Writing this cell raises this handler again before the early
                                     // return.
-                                    dataGridView_timedependent_source3.Rows[numrow].Cells[1].Value = 1.0;
+                                    dataGridView_timedependent_source3.Rows[numrow].Cells[i + 1].Value = 1.0;
                                     data[i] = 1;
                                     return;
                                 }
@@ -408,7 +407,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 3 source concentration should be numeric.");
-                                dataGridView_timedependent_source3.Rows[numrow].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source3.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;
                             }
                             time[i] = i;
@@ -491,7 +490,7 @@ namespace MUST
                                     MessageBox.Show("invalid input. The Region 4 source concentration connot be negative.");
                                     // Writing this cell raises this handler again before the early
                                     // return.
-                                    dataGridView_timedependent_source4.Rows[numrow].Cells[1].Value = 1.0;
+                                    dataGridView_timedependent_source4.Rows[numrow].Cells[i + 1].Value = 1.0;
                                     data[i] = 1;
                                     return;
                                 }
@@ -501,7 +500,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 4 source concentration should be numeric.");
-                                dataGridView_timedependent_source4.Rows[numrow].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source4.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;
                             }
                             time[i] = i;
@@ -583,7 +582,7 @@ namespace MUST
                                     MessageBox.Show("invalid input. The Region 5 source concentration connot be negative.");
                                     // Writing this cell raises this handler again before the early
                                     // return.
-                                    dataGridView_timedependent_source5.Rows[numrow].Cells[1].Value = 1.0;
+                                    dataGridView_timedependent_source5.Rows[numrow].Cells[i + 1].Value = 1.0;
                                     data[i] = 1;
                                     return;
                                 }
@@ -593,7 +592,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 5 source concentration should be numeric.");
-                                dataGridView_timedependent_source5.Rows[numrow].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source5.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;
                             }
                             time[i] = i;

@@ -51,7 +51,7 @@ namespace MUST
                                 if (doubleTemp < 0)
                                 {
                                     MessageBox.Show("invalid input. The Region 1 source concentration connot be negative.");
-                                    dataGridView_timedependent_source1.Rows[i].Cells[1].Value = 1.0;
+                                    dataGridView_timedependent_source1.Rows[i].Cells[j + 1].Value = 1.0;
 
                                     data[j] = 1;
                                     return;
@@ -66,7 +66,7 @@ namespace MUST
                             else
                             {
                                 MessageBox.Show("invalid input. The Region 1 source concentration should be numeric.");
-                                dataGridView_timedependent_source1.Rows[i].Cells[1].Value = 1.0;
+                                dataGridView_timedependent_source1.Rows[i].Cells[j + 1].Value = 1.0;
                                 return;
                             }
                             // The time slot is only set after a cell parses without error, so a

@@ -330,7 +330,7 @@ namespace MUST
                 dataGridView_Input_PlotType.Rows.Add();
                 dataGridView_Input_PlotType.Rows[3].HeaderCell.Value = "YL-Position";
                 dataGridView_Input_PlotType.Rows[3].Cells[1].Value = MUSTProfile.Domain[1];
-                dataGridView_Input_PlotType.Rows[3].Cells[0].Value = "y";
+                dataGridView_Input_PlotType.Rows[3].Cells[0].Value = "yL";
                 dataGridView_Input_PlotType.Rows[3].Cells[2].Value = "m";
 
                 // In 3-D the plane is cut at the Z midpoint. The extra row pushes the time row

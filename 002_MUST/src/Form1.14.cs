@@ -1030,9 +1030,10 @@ namespace MUST
                                 }
                             }
                             
-                            // The x and y ranges are stored ascending. plotarea[4] and plotarea[5]
-                            // are not written here, so the height reaches only the marker call
-                            // below.
+                            // The x and y ranges are stored ascending, and the height in
+                            // plotarea[4] and plotarea[5].
+                            MUSTProfile.plotarea[4] = temp5; //inptstr.Z1
+                            MUSTProfile.plotarea[5] = temp5; //inptstr.Z2
                             if (temp1 > temp2)
                             {
                                 MUSTProfile.plotarea[0] = temp2; //inptstr.X1

@@ -720,17 +720,17 @@ namespace MUST
 
                         dataGridView_Input_PlotType.Rows[RowCou - 1].Cells[1].Value = mustProfile.Simulationrange[2];
 
-                        // In the Z profile, z0 and zL are read from plotarea[3] and [4], x from
-                        // [2] and y from [0].
-                        dataGridView_Input_PlotType.Rows[0].Cells[1].Value = mustProfile.plotarea[3];
-                        dataGridView_Input_PlotType.Rows[1].Cells[1].Value = mustProfile.plotarea[4];
+                        // In the Z profile, z0 and zL are read from plotarea[4] and [5], x from
+                        // [0] and y from [2], where the grid handler stores them.
+                        dataGridView_Input_PlotType.Rows[0].Cells[1].Value = mustProfile.plotarea[4];
+                        dataGridView_Input_PlotType.Rows[1].Cells[1].Value = mustProfile.plotarea[5];
                         if (radioButton_dimension_2D.Checked || radioButton_dimension_3D.Checked)
                         {
-                            dataGridView_Input_PlotType.Rows[2].Cells[1].Value = mustProfile.plotarea[2];
+                            dataGridView_Input_PlotType.Rows[2].Cells[1].Value = mustProfile.plotarea[0];
                         }
                         if (radioButton_dimension_3D.Checked)
                         {
-                            dataGridView_Input_PlotType.Rows[3].Cells[1].Value = mustProfile.plotarea[0];
+                            dataGridView_Input_PlotType.Rows[3].Cells[1].Value = mustProfile.plotarea[2];
                         }
                     }
                     else

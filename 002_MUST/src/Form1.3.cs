@@ -174,9 +174,9 @@ namespace MUST
             }
             if (radioBotton_boundary_timedependent.Checked == true)
             {
-                // The time-dependent tables are checked from column 0, and their last column is
-                // skipped the same way as in the other grids.
-                for (int i = 0; i < dataGridView_timedependent_source1.ColumnCount - 1; i++)
+                // The time-dependent tables are checked from column 1, after the compound-name
+                // column, and their last column is skipped the same way as in the other grids.
+                for (int i = 1; i < dataGridView_timedependent_source1.ColumnCount - 1; i++)
                 {
                     for (int j = 0; j < dataGridView_timedependent_source1.RowCount; j++)
                     {
@@ -201,7 +201,7 @@ namespace MUST
                 // checks the next region's table only when that region exists.
                 if (dataGridView_Input_SourceRegion.ColumnCount > 3)
                 {
-                    for (int i = 0; i < dataGridView_timedependent_source2.ColumnCount - 1; i++)
+                    for (int i = 1; i < dataGridView_timedependent_source2.ColumnCount - 1; i++)
                     {
                         for (int j = 0; j < dataGridView_timedependent_source2.RowCount; j++)
                         {
@@ -223,7 +223,7 @@ namespace MUST
                     }
                     if (dataGridView_Input_SourceRegion.ColumnCount > 4)
                     {
-                        for (int i = 0; i < dataGridView_timedependent_source3.ColumnCount - 1; i++)
+                        for (int i = 1; i < dataGridView_timedependent_source3.ColumnCount - 1; i++)
                         {
                             for (int j = 0; j < dataGridView_timedependent_source3.RowCount; j++)
                             {
@@ -245,7 +245,7 @@ namespace MUST
                         }
                         if (dataGridView_Input_SourceRegion.ColumnCount > 5)
                         {
-                            for (int i = 0; i < dataGridView_timedependent_source4.ColumnCount - 1; i++)
+                            for (int i = 1; i < dataGridView_timedependent_source4.ColumnCount - 1; i++)
                             {
                                 for (int j = 0; j < dataGridView_timedependent_source4.RowCount; j++)
                                 {
@@ -267,7 +267,7 @@ namespace MUST
                             }
                             if (dataGridView_Input_SourceRegion.ColumnCount > 6)
                             {
-                                for (int i = 0; i < dataGridView_timedependent_source5.ColumnCount - 1; i++)
+                                for (int i = 1; i < dataGridView_timedependent_source5.ColumnCount - 1; i++)
                                 {
                                     for (int j = 0; j < dataGridView_timedependent_source5.RowCount; j++)
                                     {

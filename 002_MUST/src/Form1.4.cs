@@ -115,8 +115,11 @@ namespace MUST
             dataGridView_Input_Exposure_ReferenceDose.Rows.Clear();
             dataGridView_Input_Exposure_SlopeFactor.Rows.Clear();
             dataGridView_Input_PlotType.Rows.Clear();
-            // The dimension and boundary radios are set back to their defaults last.
+            // The dimension and boundary radios are set back to their defaults last. In 1D no
+            // CheckedChanged fires, so the handler is called directly to refill the cleared grids,
+            // as Form1_Load does.
             radioButton_dimension_1D.Checked = true;
+            radioButton_dimension_1D_CheckedChanged(sender, e);
             radioButton_boundary_constant.Checked = true;
         }
         /// <summary>
@@ -606,7 +609,7 @@ namespace MUST
             tableLayoutPanel_result_chart.Visible = true;
             panel_Result.Visible = true;
             comboBox_result_SelectCOCs.SelectedItem = "All Constituents of concern";
-            comboBox_result_graph.SelectedItem = "Grape";
+            comboBox_result_graph.SelectedItem = "Graph";
 
             tableLayoutPanel_result_chart.ResumeLayout();
             // Shows the individual charts for as many constituents as there are rows (1 to 5),

@@ -76,6 +76,7 @@ namespace MUST.Tests
             profile.concentrationA3 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
             profile.concentrationA4 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
             profile.concentrationA5 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
+            profile.Manually_timepoints_number = 1;
             profile.Sourcedecayrate = new double[5];
             profile.velocity = 10.0;
             profile.Dispersion = new double[3];
