@@ -40,7 +40,7 @@ namespace MUST
                 chart_sourcefunction.Size = new Size(chart_sourcefunction.Width, splitContainer_Input_left.Panel1.Height - 85);
                 // The picture is loaded from an Image folder under the current working directory.
                 // Image.FromFile throws if that file cannot be found.
-                pictureBox_InterArea_Information.Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\Image\\Exponetial.png");
+                pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "Exponetial.png"));
 
             
                 // Both grids need rows before any row can be read by species index. With either
@@ -199,7 +199,7 @@ namespace MUST
                 panel_Input_Source_manuallyDBpart.Visible = true;
 
                 chart_sourcefunction.Size = new Size(chart_sourcefunction.Width, splitContainer_Input_left.Panel1.Height - 85);
-                pictureBox_InterArea_Information.Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\Image\\Timedependent.png");
+                pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "Timedependent.png"));
 
                 chart_sourcefunction.Series.Clear();
 
@@ -302,7 +302,7 @@ namespace MUST
                 panel_Input_Source_manuallyDBpart.Visible = false;
 
                 chart_sourcefunction.Size = new Size(chart_sourcefunction.Width, splitContainer_Input_left.Panel1.Height - 85);
-                pictureBox_InterArea_Information.Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\Image\\Constant.png");
+                pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "Constant.png"));
                 // set the plot view
                 chart_sourcefunction.Series.Clear();
                 for (int a = 0; a < 200; a++)

@@ -708,7 +708,7 @@ namespace MUST
             this.chart_sourcefunction.Visible = false;
             this.interaction_Area_1D.Hide();
 
-            this.pictureBox_InterArea_Information.Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\Image\\SourceBoundary.png");
+            this.pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "SourceBoundary.png"));
         }
 
         private void panel_Input_Source_BoundaryBTpart_MouseEnter(object sender, EventArgs e)
@@ -725,7 +725,7 @@ namespace MUST
             {
                 this.Interaction_Area_SourceRegion.Hide();
             }
-            this.pictureBox_InterArea_Information.Image = Image.FromFile(Directory.GetCurrentDirectory() + "\\Image\\SourceBoundary.png");
+            this.pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "SourceBoundary.png"));
         }
         #endregion
 
