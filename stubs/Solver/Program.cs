@@ -25,7 +25,8 @@
 //   X, third-type, mu = 0 (also used when v'^2/(2 mu DL) > 1e10, where the terms above cancel):
 //     1/2 erfc((x-v't)/(2 sqrt(DL t))) + sqrt(v'^2 t/(pi DL)) exp(-(x-v't)^2/(4 DL t))
 //     - 1/2 (1 + v'x/DL + v'^2 t/DL) exp(v'x/DL) erfc((x+v't)/(2 sqrt(DL t)))
-//   Every exp(a) erfc(b) with b >= 0 is computed as exp(a - b^2) erfcx(b), so nothing overflows.
+//   Every exp(a) erfc(b) with b >= 0 is computed as exp(a - b^2) erfcx(b), so nothing overflows; in
+//   each of them a - b^2 = -(x-v't)^2/(4 DL t) - mu t, which is used as such.
 //   Y = 1 in 1D, else 1/2 [erf((y-y1)/(2 sqrt(DT x/v'))) - erf((y-y2)/(2 sqrt(DT x/v')))] with y1, y2
 //   the region's Y range; Z = 1 in 1D and 2D, else the same with z, z1, z2 and DV. Regions of zero
 //   width (Y2 <= Y1) are skipped, so in 1D only region 1 counts.
@@ -353,39 +354,48 @@ namespace MUST.Solver
         {
             double s = 2.0 * Math.Sqrt(d * t);
             double u = Math.Sqrt(v * v + 4.0 * mu * d);
+            double w = x - v * t;
+            // For every exp(a) erfc(b) below, a - b^2 is this same e (u^2 - v^2 = 4 mu DL).
+            double e = -w * w / (4.0 * d * t) - mu * t;
+            // x(v'-u)/(2DL) written as -2 mu x/(v'+u), which has no subtraction.
+            double a = v + u > 0.0 ? -2.0 * mu * x / (v + u) : 0.0;
             if (!thirdType)
             {
-                return 0.5 * ExpErfc(x * (v - u) / (2.0 * d), (x - u * t) / s)
-                    + 0.5 * ExpErfc(x * (v + u) / (2.0 * d), (x + u * t) / s);
+                return 0.5 * ExpErfc(a, (x - u * t) / s, e)
+                    + 0.5 * ExpErfc(x * (v + u) / (2.0 * d), (x + u * t) / s, e);
             }
             if (mu > 0.0 && 2.0 * mu * d * 1e10 >= v * v)
             {
                 // v'/(v'-u) written as -v'(v'+u)/(4 mu DL), which has no subtraction.
-                return v / (v + u) * ExpErfc(x * (v - u) / (2.0 * d), (x - u * t) / s)
-                    - v * (v + u) / (4.0 * mu * d) * ExpErfc(x * (v + u) / (2.0 * d), (x + u * t) / s)
-                    + v * v / (2.0 * mu * d) * ExpErfc(v * x / d - mu * t, (x + v * t) / s);
+                return v / (v + u) * ExpErfc(a, (x - u * t) / s, e)
+                    - v * (v + u) / (4.0 * mu * d) * ExpErfc(x * (v + u) / (2.0 * d), (x + u * t) / s, e)
+                    + v * v / (2.0 * mu * d) * ExpErfc(v * x / d - mu * t, (x + v * t) / s, e);
             }
-            double w = x - v * t;
-            return 0.5 * Erfc(w / s) + Math.Sqrt(v * v * t / (Math.PI * d)) * Math.Exp(-w * w / (4.0 * d * t))
-                - 0.5 * (1.0 + v * x / d + v * v * t / d) * ExpErfc(v * x / d, (x + v * t) / s);
+            e = -w * w / (4.0 * d * t);
+            return 0.5 * Erfc(w / s) + Math.Sqrt(v * v * t / (Math.PI * d)) * Math.Exp(e)
+                - 0.5 * (1.0 + v * x / d + v * v * t / d) * ExpErfc(v * x / d, (x + v * t) / s, e);
         }
 
         /// <summary>Y(y, x) or Z(z, x): the lateral spread of a region from a to b.</summary>
         private static double Spread(double y, double a, double b, double d, double x, double v)
         {
             double w = 2.0 * Math.Sqrt(d * x / Math.Max(v, 1e-300));
-            return 0.5 * (Erf((y - a) / w) - Erf((y - b) / w));
+            double p = (y - a) / w, q = (y - b) / w;   // p >= q; erf(p) - erf(q) without cancellation
+            if (q >= 0.0)
+            {
+                return 0.5 * (Erfc(q) - Erfc(p));
+            }
+            if (p <= 0.0)
+            {
+                return 0.5 * (Erfc(-p) - Erfc(-q));
+            }
+            return 0.5 * (2.0 - Erfc(p) - Erfc(-q));
         }
 
-        /// <summary>exp(a) * erfc(b) without overflow.</summary>
-        private static double ExpErfc(double a, double b)
+        /// <summary>exp(a) * erfc(b) without overflow, given e = a - b^2 worked out exactly.</summary>
+        private static double ExpErfc(double a, double b, double e)
         {
-            return b >= 0.0 ? Math.Exp(a - b * b) * Erfcx(b) : Math.Exp(a) * Erfc(b);
-        }
-
-        private static double Erf(double x)
-        {
-            return 1.0 - Erfc(x);
+            return b >= 0.0 ? Math.Exp(e) * Erfcx(b) : Math.Exp(a) * Erfc(b);
         }
 
         private static double Erfc(double x)
