@@ -204,7 +204,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Text = text ?? "";
         }
 
-        internal string Text { get; }
+        public string Text { get; }
         public Font Font { get { return font; } set { font = value; chart.Invalidate(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; chart.Invalidate(); } }
     }
@@ -232,7 +232,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Points = new DataPointCollection(Owner);
         }
 
-        internal string Name { get; }
+        public string Name { get; }
         public DataPointCollection Points { get; }
         public SeriesChartType ChartType { get { return chartType; } set { chartType = value; Owner.Changed(); } }
         // Empty means a colour from the chart's own list, by the series' place in the chart.
@@ -276,6 +276,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         public DataPoint this[int index] => Items[index];
+        public int Count => Items.Count;
 
         /// <summary>Adds a point and returns its index.</summary>
         public int AddXY(double xValue, double yValue)
@@ -297,6 +298,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         public Series this[int index] => Items[index];
+        public int Count => Items.Count;
 
         public void Add(Series item)
         {
