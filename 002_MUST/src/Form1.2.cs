@@ -85,6 +85,8 @@ namespace MUST
             dataGridView_timedependent_source3.Rows.Add();
             dataGridView_timedependent_source4.Rows.Add();
             dataGridView_timedependent_source5.Rows.Add();
+            // The manual source tables start with one time column.
+            MUSTProfile.Manually_timepoints_number = 1;
 
 
             // The yield coefficient panels stay hidden until more than one compound exists.

@@ -558,8 +558,6 @@ namespace MUST
                 MUSTProfile.concentrationA4[i] = new double[11];
                 MUSTProfile.concentrationA5[i] = new double[11];
             }
-            // The manual source tables start with one time column.
-            MUSTProfile.Manually_timepoints_number = 1;
             MUSTProfile.Sourcedecayrate = new double[5];
             MUSTProfile.velocity = 10.0;
             MUSTProfile.Dispersion = new double[3];

@@ -76,7 +76,6 @@ namespace MUST.Tests
             profile.concentrationA3 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
             profile.concentrationA4 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
             profile.concentrationA5 = Enumerable.Range(0, 5).Select(i => new double[11]).ToArray();
-            profile.Manually_timepoints_number = 1;
             profile.Sourcedecayrate = new double[5];
             profile.velocity = 10.0;
             profile.Dispersion = new double[3];
@@ -130,12 +129,13 @@ namespace MUST.Tests
 
     /// <summary>
     /// While it lives, every message box that opens on this thread is answered with Answer and
-    /// its text kept in Messages.
+    /// its text kept in Messages, and every file dialog is answered with FileName.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
+        public string FileName;
         private readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -146,6 +146,14 @@ namespace MUST.Tests
                 {
                     Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                     box.DialogResult = Answer;
+                }
+                // Mono's file dialog window keeps its FileDialog in "owner"; the name is typed into
+                // its file name box and the Open/Save button pressed.
+                foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
+                {
+                    object dialog = window.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = FileName;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
                 }
             };
             timer.Start();

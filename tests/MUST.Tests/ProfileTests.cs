@@ -1,0 +1,334 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace MUST.Tests
+{
+    public class ProfileTests
+    {
+        const string Complete = "Program execution is complete. Enter to the results area.";
+
+        [Fact]
+        public void SaveFileWritesTheEnteredInputsAsJson()
+        {
+            string path = Path.Combine(NewFolder(), "site.json");
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { FileName = path })
+            {
+                Harness.Click(form, "bt_COCs_addCOCs");
+                Edit(Grid(form, "dataGridView_Input_COCs"), 0, 0, "Toluene");
+                Edit(Grid(form, "dataGridView_Input_COCs"), 1, 0, "Benzene");
+                Harness.Click(form, "bt_Geometry");
+                Check(form, "radioButton_dimension_2D");
+                Edit(Grid(form, "dataGridView_Input_Domain"), 0, 1, "200");
+                Harness.Click(form, "bt_Transport");
+                Edit(Grid(form, "dataGridView_Input_Velocity"), 0, 1, "12");
+                Harness.Click(form, "bt_OutputMethod");
+                ChoosePlotType(form, "Breakthrough Curve at Observation Point");
+                Edit(Grid(form, "dataGridView_Input_PlotType"), 0, 1, "150");
+                Edit(Grid(form, "dataGridView_Input_PlotType"), 1, 1, "30");
+                Menu(form, "saveFileToolStripMenuItem");
+
+                Assert.Equal(new[] { "\" Input Value.json \" doesn't exist.\n Create a new \"Input Value.json\".", "File save at  \" " + path + " \"", "The File Save Successful!" }, dialogs.Messages);
+                MUSTProfile saved = JsonSerializer.Deserialize<MUSTProfile>(File.ReadAllText(path));
+                Assert.Equal(2.0, saved.dimensions);
+                Assert.Equal(2.0, saved.compoundsNumber);
+                Assert.Equal(new[] { "Toluene", "Benzene" }, saved.COCsName.Take(2));
+                Assert.Equal(200.0, saved.Domain[0]);
+                Assert.Equal(12.0, saved.velocity);
+                Assert.Equal(1.0, saved.plottype);
+                Assert.Equal(new double[] { 150, 150, 30, 30 }, saved.plotarea.Take(4));
+            }
+        }
+
+        /// <summary>
+        /// A profile saved after entering a plot type's observation rows and a manual source (with
+        /// the one time column the table starts with, or a second one) is opened in a fresh form:
+        /// the same rows and table come back.
+        /// </summary>
+        [Theory]
+        [InlineData("radioButton_dimension_1D", "Breakthrough Curve at Observation Point", new[] { "30", "5", "2", "1" }, new[] { "3" })]
+        [InlineData("radioButton_dimension_2D", "Concentration Profile along X-direction", new[] { "10", "80", "20", "15" }, new[] { "3", "7" })]
+        [InlineData("radioButton_dimension_2D", "Concentration Profile along Y-direction", new[] { "5", "40", "60", "15" }, new[] { "3", "7" })]
+        [InlineData("radioButton_dimension_3D", "Concentration Profile along Z-direction", new[] { "5", "40", "60", "20", "15" }, new[] { "3", "7" })]
+        [InlineData("radioButton_dimension_3D", "Concentration Contour", new[] { "10", "80", "5", "40", "20", "15" }, new[] { "3", "7" })]
+        public void OpenFileRestoresTheObservationRowsAndManualSourceOfASavedProfile(string dimension, string plotType, string[] values, string[] manual)
+        {
+            string path = Path.Combine(NewFolder(), "profile.json");
+            object[] symbols;
+            using (Form1 form = Harness.ShowForm1())
+            using (new Dialogs { FileName = path })
+            {
+                Harness.Click(form, "bt_Geometry");
+                Check(form, dimension);
+                Harness.Click(form, "bt_Source");
+                Check(form, "radioBotton_boundary_timedependent");
+                for (int i = 0; i < manual.Length; i++)
+                {
+                    if (i > 0)
+                    {
+                        Harness.Click(form, "bt_SourceHistory_addTime");
+                    }
+                    Edit(Grid(form, "dataGridView_timedependent_source1"), 0, i + 1, manual[i]);
+                }
+                Harness.Click(form, "bt_OutputMethod");
+                ChoosePlotType(form, plotType);
+                for (int i = 0; i < values.Length; i++)
+                {
+                    Edit(Grid(form, "dataGridView_Input_PlotType"), i, 1, values[i]);
+                }
+                symbols = Column(Grid(form, "dataGridView_Input_PlotType"), 0);
+                Menu(form, "saveFileToolStripMenuItem");
+            }
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { FileName = path })
+            {
+                Menu(form, "openFileToolStripMenuItem");
+
+                Assert.Equal(new[] { "The File Load Successful !" }, dialogs.Messages);
+                Assert.True(Harness.Get<RadioButton>(form, dimension).Checked);
+                Assert.Equal(plotType, Harness.Get<ComboBox>(form, "comboBox_Input_PlotType").SelectedItem);
+                Assert.Equal(symbols, Column(Grid(form, "dataGridView_Input_PlotType"), 0));
+                Assert.Equal(values.Select(double.Parse), Column(Grid(form, "dataGridView_Input_PlotType"), 1).Select(Convert.ToDouble));
+                Assert.True(Harness.Get<RadioButton>(form, "radioBotton_boundary_timedependent").Checked);
+                Assert.Equal(manual.Select(double.Parse), Numbers(Grid(form, "dataGridView_timedependent_source1"), 0, Enumerable.Range(1, manual.Length).ToArray()));
+            }
+        }
+
+        /// <summary>
+        /// Reset empties every page; the domain and transport grids of 1D come back by themselves,
+        /// so entering the compound and the output again is enough to Run.
+        /// </summary>
+        [Fact]
+        public void ResetThenRunIn1DCompletes()
+        {
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Harness.Click(form, "bt_COCs_addCOCs");
+                Menu(form, "resetToolStripMenuItem");
+                // The compounds page gives back one compound, whose name box Mono shows empty.
+                Harness.Click(form, "bt_COCs");
+                Edit(Grid(form, "dataGridView_Input_COCs"), 0, 0, "C1");
+                Harness.Click(form, "bt_OutputMethod");
+                Menu(form, "runToolStripMenuItem");
+
+                Assert.Equal(new[] { Complete }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void OutputChartWritesAPictureOfTheResultChart()
+        {
+            string path = Path.Combine(NewFolder(), "chart.png");
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { FileName = path })
+            {
+                VisitPagesAndRun(form);
+                Chart chart = Harness.Get<Chart>(form, "chart_c1");
+                RightClick(chart);
+                Harness.Get<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick();
+                Application.DoEvents();
+
+                using (Bitmap picture = new Bitmap(path))
+                {
+                    Assert.Equal(chart.ClientSize, picture.Size);
+                    Assert.True(Colours(picture) > 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void ConcentrationShowsTheGraphsAgainAfterTheOutputData()
+        {
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                VisitPagesAndRun(form);
+                ComboBox graph = Harness.Get<ComboBox>(form, "comboBox_result_graph");
+                graph.SelectedItem = "Output Data";
+                Harness.Call(form, "comboBox_result_graph_SelectionChangeCommitted", graph, EventArgs.Empty);
+                Harness.Click(form, "bt_concentration");
+
+                Assert.Equal("Graph", graph.SelectedItem);
+                Assert.True(Harness.Get<Control>(form, "tableLayoutPanel_result_chart").Visible);
+            }
+        }
+
+        [Fact]
+        public void OpenFileRefusesAProfileWithoutDimensions()
+        {
+            string path = Path.Combine(NewFolder(), "nodimensions.json");
+            File.WriteAllText(path, "{ \"dimensions\": 0 }");
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { FileName = path })
+            {
+                Menu(form, "openFileToolStripMenuItem");
+
+                Assert.Equal(new[] { "Invalid Input File. Please find another file to read" }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
+        public void OpenFileIgnoresAFileNotNamedJson()
+        {
+            string path = Path.Combine(NewFolder(), "profile.txt");
+            File.WriteAllText(path, "{ \"dimensions\": 3 }");
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { FileName = path })
+            {
+                Menu(form, "openFileToolStripMenuItem");
+
+                Assert.Empty(dialogs.Messages);
+                Assert.False(Harness.Get<RadioButton>(form, "radioButton_dimension_3D").Checked);
+            }
+        }
+
+        [Fact]
+        public void RunWithAManuallyBuiltSourceIn1DCompletesAndKeepsTheCompoundNames()
+        {
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                // The Geometry page first, as in VisitPagesAndRun: Mono empties the compound name
+                // when the Source page is the first one opened.
+                Harness.Click(form, "bt_Geometry");
+                Harness.Click(form, "bt_Source");
+                Check(form, "radioBotton_boundary_timedependent");
+                VisitPagesAndRun(form);
+
+                Assert.Equal(new[] { Complete }, dialogs.Messages);
+                Assert.Equal("C1", Grid(form, "dataGridView_timedependent_source1").Rows[0].Cells[0].Value);
+            }
+        }
+
+        /// <summary>
+        /// Two compounds, two regions, two time columns: a bad value typed into the second row of
+        /// the source concentration, source decay and manual tables is reset in that very cell.
+        /// </summary>
+        [Fact]
+        public void ABadSourceValueIsResetInTheCellWhereItWasTyped()
+        {
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Harness.Click(form, "bt_COCs_addCOCs");
+                Harness.Click(form, "bt_Geometry");
+                Check(form, "radioButton_dimension_2D");
+                Harness.Click(form, "bt_Source");
+                Harness.Click(form, "bt_Source_addRegion");
+                Check(form, "radioButton_boundary_Exponential");
+                DataGridView concentration = Grid(form, "dataGridView_Input_SourceConcentration");
+                Edit(concentration, 1, 1, "4");
+                Edit(concentration, 1, 2, "x");
+                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(concentration, 1, 1, 2));
+                DataGridView decay = Grid(form, "dataGridView_Input_SourceDecay");
+                Edit(decay, 1, 2, "x");
+                Assert.Equal(new[] { 1.0, 0.0 }, Column(decay, 2).Select(Convert.ToDouble));
+
+                Check(form, "radioBotton_boundary_timedependent");
+                Harness.Click(form, "bt_SourceHistory_addTime");
+                DataGridView manual = Grid(form, "dataGridView_timedependent_source1");
+                Edit(manual, 1, 1, "4");
+                Edit(manual, 1, 2, "-2");
+                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(manual, 1, 1, 2));
+                Assert.Equal(new[] { "The source concentration Should be number.", "invalid input. Source Decay Should be numeric.",
+                    "invalid input. The Region 1 source concentration connot be negative." }, dialogs.Messages);
+            }
+        }
+
+        /// <summary>
+        /// Opens every input page in turn (their handlers fill the grids with defaults), then Run.
+        /// </summary>
+        static void VisitPagesAndRun(Form1 form)
+        {
+            foreach (string page in new[] { "bt_Geometry", "bt_Source", "bt_Transport", "bt_ExposureCalculation", "bt_OutputMethod" })
+            {
+                Harness.Click(form, page);
+            }
+            Menu(form, "runToolStripMenuItem");
+        }
+
+        /// <summary>
+        /// Right-clicks a control: Mono opens its context menu, with the control as SourceControl,
+        /// on WM_CONTEXTMENU.
+        /// </summary>
+        static void RightClick(Control control)
+        {
+            Harness.Call(control, "WndProc", Message.Create(control.Handle, 0x7B, control.Handle, new IntPtr(-1)));
+            Application.DoEvents();
+        }
+
+        static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "profiletests", Path.GetRandomFileName())).FullName;
+        }
+
+        static void Menu(Form1 form, string name)
+        {
+            Harness.Get<ToolStripMenuItem>(form, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        static DataGridView Grid(Form1 form, string name)
+        {
+            return Harness.Get<DataGridView>(form, name);
+        }
+
+        /// <summary>
+        /// The numbers in the given cells of a row.
+        /// </summary>
+        static double[] Numbers(DataGridView grid, int row, params int[] columns)
+        {
+            return columns.Select(c => Convert.ToDouble(grid.Rows[row].Cells[c].Value)).ToArray();
+        }
+
+        static object[] Column(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[column].Value).ToArray();
+        }
+
+        static int Colours(Bitmap picture)
+        {
+            return Enumerable.Range(0, picture.Width * picture.Height).Select(i => picture.GetPixel(i % picture.Width, i / picture.Width)).Distinct().Count();
+        }
+
+        /// <summary>
+        /// Ticks a radio button the way a click does.
+        /// </summary>
+        static void Check(Form1 form, string name)
+        {
+            Harness.Get<RadioButton>(form, name).Checked = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Types a value into a cell: the cell becomes the current one, then its value changes and
+        /// an open editing box shows the cell's value (Mono commits the box's text when the cell
+        /// is left).
+        /// </summary>
+        static void Edit(DataGridView grid, int row, int column, object value)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.Rows[row].Cells[column].Value = value;
+            grid.RefreshEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Picks a plot type from the list: the selection changes, then the commit handler runs.
+        /// </summary>
+        static void ChoosePlotType(Form1 form, string item)
+        {
+            ComboBox plotTypes = Harness.Get<ComboBox>(form, "comboBox_Input_PlotType");
+            plotTypes.SelectedItem = item;
+            Harness.Call(form, "comboBox_Input_PlotType_SelectionChangeCommitted", plotTypes, EventArgs.Empty);
+            Application.DoEvents();
+        }
+    }
+}
