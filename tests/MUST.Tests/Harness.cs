@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 
 namespace MUST.Tests
 {
@@ -99,6 +100,10 @@ namespace MUST.Tests
             Form1 form = NewForm1();
             form.Show();
             Application.DoEvents();
+            // Form1_Load names the first compound after its cell has opened its editor; Mono's
+            // editor keeps its empty text and writes it back when the cell is left, so it is shown
+            // the name, as on Windows.
+            Grid(form, "dataGridView_Input_COCs").RefreshEdit();
             return form;
         }
 
@@ -124,6 +129,86 @@ namespace MUST.Tests
         {
             Get<Button>(form, name).PerformClick();
             Application.DoEvents();
+        }
+
+        public static void Menu(Form1 form, string name)
+        {
+            Get<ToolStripMenuItem>(form, name).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Ticks a radio button the way a click does.
+        /// </summary>
+        public static void Check(Form1 form, string name)
+        {
+            Get<RadioButton>(form, name).Checked = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Picks an item of a combo box: the selection changes, then its commit handler runs.
+        /// </summary>
+        public static void Choose(Form1 form, string combo, string item)
+        {
+            ComboBox box = Get<ComboBox>(form, combo);
+            box.SelectedItem = item;
+            Call(form, combo + "_SelectionChangeCommitted", box, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        public static void ChoosePlotType(Form1 form, string item)
+        {
+            Choose(form, "comboBox_Input_PlotType", item);
+        }
+
+        public static DataGridView Grid(Form1 form, string name)
+        {
+            return Get<DataGridView>(form, name);
+        }
+
+        public static object[] Column(Form1 form, string grid, int column)
+        {
+            return Grid(form, grid).Rows.Cast<DataGridViewRow>().Select(row => row.Cells[column].Value).ToArray();
+        }
+
+        /// <summary>
+        /// Types a value into a cell: the cell becomes the current one, then its value changes
+        /// (CellValueChanged fires) and an open editor (EditOnEnter grids) shows it, as after
+        /// typing, so that Mono does not write the editor's old text back when the cell is left.
+        /// </summary>
+        public static void Edit(Form1 form, string grid, int row, int column, object value)
+        {
+            DataGridView view = Grid(form, grid);
+            view.CurrentCell = view.Rows[row].Cells[column];
+            view.Rows[row].Cells[column].Value = value;
+            Application.DoEvents();
+            if (view.IsCurrentCellInEditMode)
+            {
+                view.RefreshEdit();
+            }
+        }
+
+        /// <summary>
+        /// Opens every input page in turn (their handlers fill the grids with defaults).
+        /// </summary>
+        public static void VisitPages(Form1 form)
+        {
+            foreach (string page in new[] { "bt_Geometry", "bt_Source", "bt_Transport", "bt_ExposureCalculation", "bt_OutputMethod" })
+            {
+                Click(form, page);
+            }
+        }
+
+        public static void VisitPagesAndRun(Form1 form)
+        {
+            VisitPages(form);
+            Menu(form, "runToolStripMenuItem");
+        }
+
+        public static double[][] Points(Series series)
+        {
+            return Enumerable.Range(0, series.Points.Count).Select(i => new[] { series.Points[i].XValue, series.Points[i].YValues[0] }).ToArray();
         }
     }
 

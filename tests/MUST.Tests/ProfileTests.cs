@@ -6,6 +6,7 @@ using System.Text.Json;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
+using static MUST.Tests.Harness;
 
 namespace MUST.Tests
 {
@@ -21,17 +22,17 @@ namespace MUST.Tests
             using (Dialogs dialogs = new Dialogs { FileName = path })
             {
                 Harness.Click(form, "bt_COCs_addCOCs");
-                Edit(Grid(form, "dataGridView_Input_COCs"), 0, 0, "Toluene");
-                Edit(Grid(form, "dataGridView_Input_COCs"), 1, 0, "Benzene");
+                Edit(form, "dataGridView_Input_COCs", 0, 0, "Toluene");
+                Edit(form, "dataGridView_Input_COCs", 1, 0, "Benzene");
                 Harness.Click(form, "bt_Geometry");
                 Check(form, "radioButton_dimension_2D");
-                Edit(Grid(form, "dataGridView_Input_Domain"), 0, 1, "200");
+                Edit(form, "dataGridView_Input_Domain", 0, 1, "200");
                 Harness.Click(form, "bt_Transport");
-                Edit(Grid(form, "dataGridView_Input_Velocity"), 0, 1, "12");
+                Edit(form, "dataGridView_Input_Velocity", 0, 1, "12");
                 Harness.Click(form, "bt_OutputMethod");
                 ChoosePlotType(form, "Breakthrough Curve at Observation Point");
-                Edit(Grid(form, "dataGridView_Input_PlotType"), 0, 1, "150");
-                Edit(Grid(form, "dataGridView_Input_PlotType"), 1, 1, "30");
+                Edit(form, "dataGridView_Input_PlotType", 0, 1, "150");
+                Edit(form, "dataGridView_Input_PlotType", 1, 1, "30");
                 Menu(form, "saveFileToolStripMenuItem");
 
                 Assert.Equal(new[] { "\" Input Value.json \" doesn't exist.\n Create a new \"Input Value.json\".", "File save at  \" " + path + " \"", "The File Save Successful!" }, dialogs.Messages);
@@ -74,15 +75,15 @@ namespace MUST.Tests
                     {
                         Harness.Click(form, "bt_SourceHistory_addTime");
                     }
-                    Edit(Grid(form, "dataGridView_timedependent_source1"), 0, i + 1, manual[i]);
+                    Edit(form, "dataGridView_timedependent_source1", 0, i + 1, manual[i]);
                 }
                 Harness.Click(form, "bt_OutputMethod");
                 ChoosePlotType(form, plotType);
                 for (int i = 0; i < values.Length; i++)
                 {
-                    Edit(Grid(form, "dataGridView_Input_PlotType"), i, 1, values[i]);
+                    Edit(form, "dataGridView_Input_PlotType", i, 1, values[i]);
                 }
-                symbols = Column(Grid(form, "dataGridView_Input_PlotType"), 0);
+                symbols = Column(form, "dataGridView_Input_PlotType", 0);
                 Menu(form, "saveFileToolStripMenuItem");
             }
             using (Form1 form = Harness.ShowForm1())
@@ -93,8 +94,8 @@ namespace MUST.Tests
                 Assert.Equal(new[] { "The File Load Successful !" }, dialogs.Messages);
                 Assert.True(Harness.Get<RadioButton>(form, dimension).Checked);
                 Assert.Equal(plotType, Harness.Get<ComboBox>(form, "comboBox_Input_PlotType").SelectedItem);
-                Assert.Equal(symbols, Column(Grid(form, "dataGridView_Input_PlotType"), 0));
-                Assert.Equal(values.Select(double.Parse), Column(Grid(form, "dataGridView_Input_PlotType"), 1).Select(Convert.ToDouble));
+                Assert.Equal(symbols, Column(form, "dataGridView_Input_PlotType", 0));
+                Assert.Equal(values.Select(double.Parse), Column(form, "dataGridView_Input_PlotType", 1).Select(Convert.ToDouble));
                 Assert.True(Harness.Get<RadioButton>(form, "radioBotton_boundary_timedependent").Checked);
                 Assert.Equal(manual.Select(double.Parse), Numbers(Grid(form, "dataGridView_timedependent_source1"), 0, Enumerable.Range(1, manual.Length).ToArray()));
             }
@@ -114,7 +115,7 @@ namespace MUST.Tests
                 Menu(form, "resetToolStripMenuItem");
                 // The compounds page gives back one compound, whose name box Mono shows empty.
                 Harness.Click(form, "bt_COCs");
-                Edit(Grid(form, "dataGridView_Input_COCs"), 0, 0, "C1");
+                Edit(form, "dataGridView_Input_COCs", 0, 0, "C1");
                 Harness.Click(form, "bt_OutputMethod");
                 Menu(form, "runToolStripMenuItem");
 
@@ -195,9 +196,6 @@ namespace MUST.Tests
             using (Form1 form = Harness.ShowForm1())
             using (Dialogs dialogs = new Dialogs())
             {
-                // The Geometry page first, as in VisitPagesAndRun: Mono empties the compound name
-                // when the Source page is the first one opened.
-                Harness.Click(form, "bt_Geometry");
                 Harness.Click(form, "bt_Source");
                 Check(form, "radioBotton_boundary_timedependent");
                 VisitPagesAndRun(form);
@@ -223,35 +221,20 @@ namespace MUST.Tests
                 Harness.Click(form, "bt_Source");
                 Harness.Click(form, "bt_Source_addRegion");
                 Check(form, "radioButton_boundary_Exponential");
-                DataGridView concentration = Grid(form, "dataGridView_Input_SourceConcentration");
-                Edit(concentration, 1, 1, "4");
-                Edit(concentration, 1, 2, "x");
-                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(concentration, 1, 1, 2));
-                DataGridView decay = Grid(form, "dataGridView_Input_SourceDecay");
-                Edit(decay, 1, 2, "x");
-                Assert.Equal(new[] { 1.0, 0.0 }, Column(decay, 2).Select(Convert.ToDouble));
+                Edit(form, "dataGridView_Input_SourceConcentration", 1, 1, "4");
+                Edit(form, "dataGridView_Input_SourceConcentration", 1, 2, "x");
+                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(Grid(form, "dataGridView_Input_SourceConcentration"), 1, 1, 2));
+                Edit(form, "dataGridView_Input_SourceDecay", 1, 2, "x");
+                Assert.Equal(new[] { 1.0, 0.0 }, Column(form, "dataGridView_Input_SourceDecay", 2).Select(Convert.ToDouble));
 
                 Check(form, "radioBotton_boundary_timedependent");
                 Harness.Click(form, "bt_SourceHistory_addTime");
-                DataGridView manual = Grid(form, "dataGridView_timedependent_source1");
-                Edit(manual, 1, 1, "4");
-                Edit(manual, 1, 2, "-2");
-                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(manual, 1, 1, 2));
+                Edit(form, "dataGridView_timedependent_source1", 1, 1, "4");
+                Edit(form, "dataGridView_timedependent_source1", 1, 2, "-2");
+                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(Grid(form, "dataGridView_timedependent_source1"), 1, 1, 2));
                 Assert.Equal(new[] { "The source concentration Should be number.", "invalid input. Source Decay Should be numeric.",
                     "invalid input. The Region 1 source concentration connot be negative." }, dialogs.Messages);
             }
-        }
-
-        /// <summary>
-        /// Opens every input page in turn (their handlers fill the grids with defaults), then Run.
-        /// </summary>
-        static void VisitPagesAndRun(Form1 form)
-        {
-            foreach (string page in new[] { "bt_Geometry", "bt_Source", "bt_Transport", "bt_ExposureCalculation", "bt_OutputMethod" })
-            {
-                Harness.Click(form, page);
-            }
-            Menu(form, "runToolStripMenuItem");
         }
 
         /// <summary>
@@ -269,17 +252,6 @@ namespace MUST.Tests
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "profiletests", Path.GetRandomFileName())).FullName;
         }
 
-        static void Menu(Form1 form, string name)
-        {
-            Harness.Get<ToolStripMenuItem>(form, name).PerformClick();
-            Application.DoEvents();
-        }
-
-        static DataGridView Grid(Form1 form, string name)
-        {
-            return Harness.Get<DataGridView>(form, name);
-        }
-
         /// <summary>
         /// The numbers in the given cells of a row.
         /// </summary>
@@ -288,47 +260,10 @@ namespace MUST.Tests
             return columns.Select(c => Convert.ToDouble(grid.Rows[row].Cells[c].Value)).ToArray();
         }
 
-        static object[] Column(DataGridView grid, int column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[column].Value).ToArray();
-        }
-
         static int Colours(Bitmap picture)
         {
             return Enumerable.Range(0, picture.Width * picture.Height).Select(i => picture.GetPixel(i % picture.Width, i / picture.Width)).Distinct().Count();
         }
 
-        /// <summary>
-        /// Ticks a radio button the way a click does.
-        /// </summary>
-        static void Check(Form1 form, string name)
-        {
-            Harness.Get<RadioButton>(form, name).Checked = true;
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Types a value into a cell: the cell becomes the current one, then its value changes and
-        /// an open editing box shows the cell's value (Mono commits the box's text when the cell
-        /// is left).
-        /// </summary>
-        static void Edit(DataGridView grid, int row, int column, object value)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.Rows[row].Cells[column].Value = value;
-            grid.RefreshEdit();
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Picks a plot type from the list: the selection changes, then the commit handler runs.
-        /// </summary>
-        static void ChoosePlotType(Form1 form, string item)
-        {
-            ComboBox plotTypes = Harness.Get<ComboBox>(form, "comboBox_Input_PlotType");
-            plotTypes.SelectedItem = item;
-            Harness.Call(form, "comboBox_Input_PlotType_SelectionChangeCommitted", plotTypes, EventArgs.Empty);
-            Application.DoEvents();
-        }
     }
 }

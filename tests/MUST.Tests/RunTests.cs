@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
+using static MUST.Tests.Harness;
 
 namespace MUST.Tests
 {
@@ -368,26 +369,6 @@ namespace MUST.Tests
             }
         }
 
-        /// <summary>
-        /// Opens every input page in turn (their handlers fill the grids with defaults). Geometry
-        /// comes first: under Mono the first name cell starts in edit mode with an empty editor,
-        /// and going straight to a page whose grid takes the focus (Source) commits that empty
-        /// text as the first compound's name.
-        /// </summary>
-        static void VisitPages(Form1 form)
-        {
-            foreach (string page in new[] { "bt_Geometry", "bt_Source", "bt_Transport", "bt_ExposureCalculation", "bt_OutputMethod" })
-            {
-                Harness.Click(form, page);
-            }
-        }
-
-        static void VisitPagesAndRun(Form1 form)
-        {
-            VisitPages(form);
-            Run(form);
-        }
-
         static void Run(Form1 form)
         {
             Harness.Get<ToolStripMenuItem>(form, "runToolStripMenuItem").PerformClick();
@@ -410,34 +391,6 @@ namespace MUST.Tests
             Edit(form, grid, row, column, value);
         }
 
-        static void Check(Form1 form, string name)
-        {
-            Harness.Get<RadioButton>(form, name).Checked = true;
-            Application.DoEvents();
-        }
-
-        static void Edit(Form1 form, string grid, int row, int column, object value)
-        {
-            Harness.Get<DataGridView>(form, grid).Rows[row].Cells[column].Value = value;
-            Application.DoEvents();
-        }
-
-        static void ChoosePlotType(Form1 form, string item)
-        {
-            Choose(form, "comboBox_Input_PlotType", item);
-        }
-
-        /// <summary>
-        /// Picks an item of a combo box: the selection changes, then its commit handler runs.
-        /// </summary>
-        static void Choose(Form1 form, string combo, string item)
-        {
-            ComboBox box = Harness.Get<ComboBox>(form, combo);
-            box.SelectedItem = item;
-            Harness.Call(form, combo + "_SelectionChangeCommitted", box, EventArgs.Empty);
-            Application.DoEvents();
-        }
-
         static bool[] Visible(Form1 form, params string[] names)
         {
             return names.Select(name => Harness.Get<Control>(form, name).Visible).ToArray();
@@ -446,11 +399,6 @@ namespace MUST.Tests
         static string AppFile(Form1 form, string name)
         {
             return (Harness.Get<string>(form, "appPath") + name).Replace('\\', '/');
-        }
-
-        static double[][] Points(Series series)
-        {
-            return Enumerable.Range(0, series.Points.Count).Select(i => new[] { series.Points[i].XValue, series.Points[i].YValues[0] }).ToArray();
         }
 
         static void AssertCurve(Series series, double[] x, double[] y)
