@@ -106,7 +106,7 @@ namespace MUST
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel16;
+        protected System.Windows.Forms.TableLayoutPanel tableLayoutPanel16;
         private System.Windows.Forms.PictureBox pictureBox_c1;
         private System.Windows.Forms.PictureBox pictureBox_c2;
         private System.Windows.Forms.PictureBox pictureBox_c3;

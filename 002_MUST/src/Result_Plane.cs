@@ -26,8 +26,8 @@ namespace MUST
             public double[,] Value;
         }
 
-        private string appPath;
-        private PictureBox[] views;
+        protected string appPath;
+        protected PictureBox[] views;
 
         public Result_Plane(string appPath)
         {
@@ -41,7 +41,7 @@ namespace MUST
         /// Called by Form1 each time the contour view is shown. Reads type.txt and the plane of
         /// each compound (the RISK planes in the risk view) and draws them.
         /// </summary>
-        public void tableLayoutPanel16_VisibleChanged(object sender, EventArgs e)
+        public virtual void tableLayoutPanel16_VisibleChanged(object sender, EventArgs e)
         {
             string boundary;
             string[] names = ReadType(appPath, out boundary);

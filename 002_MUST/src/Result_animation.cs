@@ -6,13 +6,11 @@ namespace MUST
 {
     /// <summary>
     /// Plot type 6 (Concentration Contour Animation, 2D): the plane of each compound at ten times
-    /// T*f/10, f = 1..10, shown in turn by timer1 with the current time in label_time. Reading and
-    /// drawing are those of Result_Plane.
+    /// T*f/10, f = 1..10, shown in turn by timer1 with the current time in label_time. The views,
+    /// reading and drawing are those of Result_Plane.
     /// </summary>
-    public partial class Result_animation : Form
+    public partial class Result_animation : Result_Plane
     {
-        private string appPath;
-        private PictureBox[] views;
         /// <summary>
         /// frames[k, f] is the drawn plane of compound k + 1 at time T*(f + 1)/10.
         /// </summary>
@@ -20,12 +18,9 @@ namespace MUST
         private int count;
         private int frame;
 
-        public Result_animation(string appPath)
+        public Result_animation(string appPath) : base(appPath)
         {
             InitializeComponent();
-            // The folder need not exist yet: nothing is read before the view is shown.
-            this.appPath = appPath;
-            views = new PictureBox[] { pictureBox_c1, pictureBox_c2, pictureBox_c3, pictureBox_c4, pictureBox_c5 };
         }
 
         /// <summary>
@@ -33,25 +28,25 @@ namespace MUST
         /// compound, draws them on one colour scale per compound (the lowest and highest value of
         /// all its frames) and starts the animation at the first frame.
         /// </summary>
-        public void tableLayoutPanel16_VisibleChanged(object sender, EventArgs e)
+        public override void tableLayoutPanel16_VisibleChanged(object sender, EventArgs e)
         {
             timer1.Stop();
             string boundary;
-            string[] names = Result_Plane.ReadType(appPath, out boundary);
+            string[] names = ReadType(appPath, out boundary);
             count = names.Length;
-            Result_Plane.ArrangeViews(tableLayoutPanel16, views, count);
+            ArrangeViews(tableLayoutPanel16, views, count);
             foreach (PictureBox view in views)
             {
                 view.Image = null;
             }
             for (int k = 0; k < count; k++)
             {
-                Result_Plane.Plane[] planes = new Result_Plane.Plane[10];
+                Plane[] planes = new Plane[10];
                 double min = double.MaxValue;
                 double max = double.MinValue;
                 for (int f = 0; f < 10; f++)
                 {
-                    planes[f] = Result_Plane.ReadPlane(appPath + @"Fortran\" + boundary + "BC C" + (k + 1) + " output plane T" + (f + 1) + ".txt");
+                    planes[f] = ReadPlane(appPath + @"Fortran\" + boundary + "BC C" + (k + 1) + " output plane T" + (f + 1) + ".txt");
                     if (planes[f] != null)
                     {
                         min = Math.Min(min, planes[f].Min);
@@ -64,7 +59,7 @@ namespace MUST
                     {
                         frames[k, f].Dispose();
                     }
-                    frames[k, f] = Result_Plane.DrawPlane(names[k], "Concentration [mg/L]", planes[f], min, max);
+                    frames[k, f] = DrawPlane(names[k], "Concentration [mg/L]", planes[f], min, max);
                 }
             }
             frame = 0;

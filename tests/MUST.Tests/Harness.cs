@@ -109,12 +109,20 @@ namespace MUST.Tests
 
         public static T Get<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, Members).GetValue(target);
+            return (T)Field(target.GetType(), name).GetValue(target);
         }
 
         public static void Set(object target, string name, object value)
         {
-            target.GetType().GetField(name, Members).SetValue(target, value);
+            Field(target.GetType(), name).SetValue(target, value);
+        }
+
+        /// <summary>
+        /// The field of that name, declared by the type or by one it derives from.
+        /// </summary>
+        static FieldInfo Field(Type type, string name)
+        {
+            return type.GetField(name, Members) ?? Field(type.BaseType, name);
         }
 
         public static object Call(object target, string name, params object[] args)
