@@ -312,12 +312,17 @@ namespace MUST.Tests
             using (Dialogs dialogs = new Dialogs())
             {
                 Harness.Click(form, "bt_COCs_addCOCs");
+                Check(form, "radioButton_dimension_2D");
                 Harness.Click(form, "bt_Source");
+                Harness.Click(form, "bt_Source_addRegion");
                 Edit(form, "dataGridView_Input_SourceConcentration", 1, 1, "-3");
                 Edit(form, "dataGridView_Input_SourceConcentration", 1, 1, "lots");
                 Assert.Equal(new object[] { "10.0", 1.0 }, Column(form, "dataGridView_Input_SourceConcentration", 1));
                 Check(form, "radioButton_boundary_Exponential");
+                Edit(form, "dataGridView_Input_SourceConcentration", 1, 2, "x");
+                Assert.Equal(1.0, Column(form, "dataGridView_Input_SourceConcentration", 2)[1]);
                 Edit(form, "dataGridView_Input_SourceDecay", 1, 2, "-1");
+                Edit(form, "dataGridView_Input_SourceDecay", 1, 2, "x");
                 Assert.Equal(new object[] { "1.0", 0 }, Column(form, "dataGridView_Input_SourceDecay", 2));
 
                 Check(form, "radioBotton_boundary_timedependent");
@@ -328,7 +333,7 @@ namespace MUST.Tests
                 Click(form, "bt_SourceHistory_deleteTime", 10);
                 Assert.Equal(3, Grid(form, "dataGridView_timedependent_source1").ColumnCount);
                 Assert.Equal(new[] { "invalid input, Source Concentration cannot smaller than 0", "The source concentration Should be number.",
-                    "invalid input. Source Decay cannot smaller than 0.", "The maximum number of Time is Ten.",
+                    "The source concentration Should be number.", "invalid input. Source Decay cannot smaller than 0.", "invalid input. Source Decay Should be numeric.", "The maximum number of Time is Ten.",
                     "invalid input. The Region 1 source concentration should be numeric.", "The minimum number of Time is One." }, dialogs.Messages);
             }
         }

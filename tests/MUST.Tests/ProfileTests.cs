@@ -206,38 +206,6 @@ namespace MUST.Tests
         }
 
         /// <summary>
-        /// Two compounds, two regions, two time columns: a bad value typed into the second row of
-        /// the source concentration, source decay and manual tables is reset in that very cell.
-        /// </summary>
-        [Fact]
-        public void ABadSourceValueIsResetInTheCellWhereItWasTyped()
-        {
-            using (Form1 form = Harness.ShowForm1())
-            using (Dialogs dialogs = new Dialogs())
-            {
-                Harness.Click(form, "bt_COCs_addCOCs");
-                Harness.Click(form, "bt_Geometry");
-                Check(form, "radioButton_dimension_2D");
-                Harness.Click(form, "bt_Source");
-                Harness.Click(form, "bt_Source_addRegion");
-                Check(form, "radioButton_boundary_Exponential");
-                Edit(form, "dataGridView_Input_SourceConcentration", 1, 1, "4");
-                Edit(form, "dataGridView_Input_SourceConcentration", 1, 2, "x");
-                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(Grid(form, "dataGridView_Input_SourceConcentration"), 1, 1, 2));
-                Edit(form, "dataGridView_Input_SourceDecay", 1, 2, "x");
-                Assert.Equal(new[] { 1.0, 0.0 }, Column(form, "dataGridView_Input_SourceDecay", 2).Select(Convert.ToDouble));
-
-                Check(form, "radioBotton_boundary_timedependent");
-                Harness.Click(form, "bt_SourceHistory_addTime");
-                Edit(form, "dataGridView_timedependent_source1", 1, 1, "4");
-                Edit(form, "dataGridView_timedependent_source1", 1, 2, "-2");
-                Assert.Equal(new[] { 4.0, 1.0 }, Numbers(Grid(form, "dataGridView_timedependent_source1"), 1, 1, 2));
-                Assert.Equal(new[] { "The source concentration Should be number.", "invalid input. Source Decay Should be numeric.",
-                    "invalid input. The Region 1 source concentration connot be negative." }, dialogs.Messages);
-            }
-        }
-
-        /// <summary>
         /// Right-clicks a control: Mono opens its context menu, with the control as SourceControl,
         /// on WM_CONTEXTMENU.
         /// </summary>
