@@ -222,13 +222,15 @@ namespace MUST.Tests
 
     /// <summary>
     /// While it lives, every message box that opens on this thread is answered with Answer and
-    /// its text kept in Messages, and every file dialog is answered with FileName.
+    /// its text kept in Messages, every file dialog is answered with FileName, and the activation
+    /// window is given ProductKey, activated, its status kept in Messages, and closed.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
         public DialogResult Answer = DialogResult.OK;
         public string FileName;
+        public string ProductKey;
         private readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -247,6 +249,13 @@ namespace MUST.Tests
                     object dialog = window.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = FileName;
                     ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                }
+                foreach (Form activation in Application.OpenForms.OfType<CAMRDA_License.frmActivation>().Where(f => f.Visible).ToList())
+                {
+                    activation.Controls.Find("textBox_ProductKey", false)[0].Text = ProductKey;
+                    ((Button)activation.Controls.Find("bt_Activate", false)[0]).PerformClick();
+                    Messages.Add(activation.Controls.Find("label_Status", false)[0].Text);
+                    activation.Close();
                 }
             };
             timer.Start();

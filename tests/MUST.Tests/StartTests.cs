@@ -28,14 +28,13 @@ namespace MUST.Tests
         }
 
         [Fact]
-        public void ActivationIsRefused()
+        public void RegisterOpensTheActivationWindowWhichRefusesTheKey()
         {
-            using (CAMRDA_License.frmActivation activation = new CAMRDA_License.frmActivation(Directory.GetCurrentDirectory(), "MUST"))
+            using (Form1 form = Harness.ShowForm1())
+            using (Dialogs dialogs = new Dialogs { ProductKey = "ABCDE-12345-FGHIJ-67890" })
             {
-                activation.Show();
-                activation.Controls.Find("textBox_ProductKey", false)[0].Text = "ABCDE-12345-FGHIJ-67890";
-                ((Button)activation.Controls.Find("bt_Activate", false)[0]).PerformClick();
-                Assert.Contains("refused", activation.Controls.Find("label_Status", false)[0].Text);
+                Harness.Menu(form, "registerToolStripMenuItem");
+                Assert.Contains("refused", Assert.Single(dialogs.Messages));
             }
         }
 
