@@ -77,7 +77,8 @@ namespace MUST
                             else
                             {
                                 // Text that does not parse is handled like a negative value: the
-                                // cell is reset to 1.0 and the method returns early. The data slot is left as it was.
+                                // cell is reset to 1.0 and the method returns early. The data
+                                // slot is left as it was.
                                 MessageBox.Show("invalid input. The Region 1 source concentration should be numeric.");
                                 dataGridView_timedependent_source1.Rows[numrow].Cells[i + 1].Value = 1.0;
                                 return;

@@ -52,14 +52,7 @@ namespace MUST
             {
                 Plane plane = ReadPlane(appPath + @"Fortran\" + boundary + "BC C" + (k + 1) + " output plane" + suffix + ".txt");
                 Image old = views[k].Image;
-                if (plane == null)
-                {
-                    views[k].Image = DrawPlane(names[k], quantity, null, 0, 0);
-                }
-                else
-                {
-                    views[k].Image = DrawPlane(names[k], quantity, plane, plane.Min, plane.Max);
-                }
+                views[k].Image = DrawPlane(names[k], quantity, plane, plane?.Min ?? 0, plane?.Max ?? 0);
                 if (old != null)
                 {
                     old.Dispose();
