@@ -49,23 +49,22 @@ namespace MUST
                 {
                     chart_sourcefunction.Series.Clear();
                 
-                    // Every slot of the shared time and data buffers is reset to -1 before
-                    // plotting, so any slot that is not refilled stays at -1.
-                    for (int a = 0; a < 200; a++)
-                    {
-                        time[a] = -1; data[a] = -1;
-                    }
                     // This loop assumes the concentration and decay grids have at least as many
                     // rows as the COC grid, because it indexes all three by the same species
                     // number.
                     for (int species = 0; species < dataGridView_Input_COCs.RowCount; species++)
                     {
+                        // Every slot of the shared time and data buffers is reset to -1 before
+                        // each species is plotted, so any slot that is not refilled stays at -1.
+                        for (int a = 0; a < 200; a++)
+                        {
+                            time[a] = -1; data[a] = -1;
+                        }
                         // input the concentrations of source boundary.
                         for (int number_concentration = 0; number_concentration < 21; number_concentration++)
                         {
                             // An empty concentration cell is skipped, which leaves that species'
-                            // 21 points at -1 or at the values left over from the previous
-                            // species.
+                            // 21 points at -1.
                             if (Convert.ToString(dataGridView_Input_SourceConcentration.Rows[species].Cells[1].Value) != "")
                             {
                                 string concentration = Convert.ToString(dataGridView_Input_SourceConcentration.Rows[species].Cells[1].Value);
@@ -130,15 +129,11 @@ namespace MUST
                                 }
                             }
                         }
-                        // existpoint is the last buffered value, truncated to an int, plus one. It
-                        // is used as the series' y-value count. For example, data[20] = 5.7 gives
-                        // 6, and an unfilled slot at -1 gives 0.
-                        int existpoint = (int)data[21 - 1] + 1;
                         if (dataGridView_Input_COCs.Rows[species].Cells[0].Value != null)
                         {
                             // Series_History is indexed by species. A series is built only for
                             // rows that have a COC name, and that name becomes the series name.
-                            Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), existpoint);
+                            Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), 1);
                             if (species == 0)
                             {
                                 // Only the first five species get a fixed colour. Any later
@@ -203,12 +198,12 @@ namespace MUST
 
                 chart_sourcefunction.Series.Clear();
 
-                for (int a = 0; a < 200; a++)
-                {
-                    time[a] = -1; data[a] = -1;
-                }
                 for (int species = 0; species < dataGridView_Input_COCs.RowCount; species++)
                 {
+                    for (int a = 0; a < 200; a++)
+                    {
+                        time[a] = -1; data[a] = -1;
+                    }
                     // input the concentrations of source boundary.
                     for (int number_concentration = 0; number_concentration < dataGridView_timedependent_source1.ColumnCount - 2; number_concentration++)
                     {
@@ -242,12 +237,9 @@ namespace MUST
 
                         }
                     }
-                    // The count uses slot 20 just as the 21-point modes do. With ten or fewer time
-                    // columns that slot is still -1, which gives a count of 0.
-                    int existpoint = (int)data[21 - 1] + 1;
                     if (dataGridView_Input_COCs.Rows[species].Cells[0].Value != null)
                     {
-                        Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), existpoint);
+                        Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), 1);
                         
                         if (species == 0)
                         {
@@ -305,13 +297,13 @@ namespace MUST
                 pictureBox_InterArea_Information.Image = Image.FromFile(Path.Combine(Directory.GetCurrentDirectory(), "Image", "Constant.png"));
                 // set the plot view
                 chart_sourcefunction.Series.Clear();
-                for (int a = 0; a < 200; a++)
-                {
-                    time[a] = -1; data[a] = -1;
-                }
                 // Create the graph for the concentration evolution.
                 for (int species = 0; species < dataGridView_Input_COCs.RowCount; species++)
                 {
+                    for (int a = 0; a < 200; a++)
+                    {
+                        time[a] = -1; data[a] = -1;
+                    }
                     // input the concentrations of source boundary.
                     for (int number_concentration = 0; number_concentration < 21; number_concentration++)
                     {
@@ -347,10 +339,9 @@ namespace MUST
                             }
                         }
                     }
-                    int existpoint = (int)data[21 - 1] + 1;
                     if (dataGridView_Input_COCs.Rows[species].Cells[0].Value != null)
                     {
-                        Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), existpoint);
+                        Series_History[species] = new Series(dataGridView_Input_COCs.Rows[species].Cells[0].Value.ToString(), 1);
 
                         if (species == 0)
                         {
@@ -400,10 +391,6 @@ namespace MUST
 
                 // set the plot view
                 int column;
-                for (int a = 0; a < 200; a++)
-                {
-                    time[a] = -1; data[a] = -1;
-                }
 
                 // With no current cell, the loop covers ColumnCount - 2 columns. Otherwise it
                 // covers the columns left of the edited one, so editing column 3 processes columns
@@ -427,6 +414,10 @@ namespace MUST
                         chart_sourcefunction.Series.Clear();
                         for (int i = 0; i < dataGridView_Input_COCs.RowCount; i++)
                         {
+                            for (int a = 0; a < 200; a++)
+                            {
+                                time[a] = -1; data[a] = -1;
+                            }
                             // input the concentrations of source boundary.
                             for (int number_concentration = 0; number_concentration < 21; number_concentration++)
                             {
@@ -476,10 +467,9 @@ namespace MUST
                                         }
                                         else
                                         {
-                                            // This tests the cell object itself, not its value. A
-                                            // null Value in an existing cell reaches the ToString
-                                            // call below.
-                                            if (dataGridView_Input_SourceDecay.Rows[i].Cells[2] == null)
+                                            // A null decay value plots the source concentration as
+                                            // a flat line.
+                                            if (dataGridView_Input_SourceDecay.Rows[i].Cells[2].Value == null)
                                             {
                                                 data[number_concentration] = sourceconcentration;
                                             }
@@ -516,12 +506,9 @@ namespace MUST
 
                                 }
                             }
-                            // As in the other modes, the series point count comes from buffer slot
-                            // 20 plus one.
-                            int existpoint = (int)data[21 - 1] + 1;
                             if (dataGridView_Input_COCs.Rows[i].Cells[0].Value != null)
                             {
-                                Series_History[i] = new Series(dataGridView_Input_COCs.Rows[i].Cells[0].Value.ToString(), existpoint);
+                                Series_History[i] = new Series(dataGridView_Input_COCs.Rows[i].Cells[0].Value.ToString(), 1);
 
                                 if (i == 0)
                                 {
@@ -562,10 +549,6 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                for (int a = 0; a < 200; a++)
-                {
-                    time[a] = -1; data[a] = -1;
-                }
                 int column;
                 // A current cell in column 0, the name column, is treated the same as having no
                 // current cell. In both cases ColumnCount - 2 columns are processed.
@@ -584,6 +567,10 @@ namespace MUST
                         chart_sourcefunction.Series.Clear();
                         for (int i = 0; i < dataGridView_Input_COCs.RowCount; i++)
                         {
+                            for (int a = 0; a < 200; a++)
+                            {
+                                time[a] = -1; data[a] = -1;
+                            }
                             // input the concentrations of source boundary.
                             for (int number_concentration = 0; number_concentration < 21; number_concentration++)
                             {
@@ -621,7 +608,7 @@ namespace MUST
                                         {
                                             MUSTProfile.concentration5[i] = sourceconcentration;
                                         }
-                                        if (dataGridView_Input_SourceDecay.Rows[i].Cells[2] == null)
+                                        if (dataGridView_Input_SourceDecay.Rows[i].Cells[2].Value == null)
                                         {
                                             data[number_concentration] = sourceconcentration;
                                         }
@@ -657,10 +644,9 @@ namespace MUST
                                     }
                                 }
                             }
-                            int existpoint = (int)data[21 - 1] + 1;
                             if (dataGridView_Input_COCs.Rows[i].Cells[0].Value != null)
                             {
-                                Series_History[i] = new Series(dataGridView_Input_COCs.Rows[i].Cells[0].Value.ToString(), existpoint);
+                                Series_History[i] = new Series(dataGridView_Input_COCs.Rows[i].Cells[0].Value.ToString(), 1);
                                 if (i == 0)
                                 {
                                     Series_History[i].Color = Color.FromArgb(255, 0, 0);

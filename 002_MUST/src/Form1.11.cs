@@ -25,20 +25,18 @@ namespace MUST
                 // this pass.
                 chart_sourcefunction.Series.Clear();
 
-                // The first 200 slots of time and data are set to -1 to mark them unused, so both
-                // arrays must hold at least 200 entries. This reset runs once per call, not once
-                // per COC row, so a slot left blank in one row keeps the value written by an
-                // earlier row.
-                for (int k = 0; k < 200; k++)
-                {
-                    time[k] = -1;
-                    data[k] = -1;
-                }
-
                 // Rows are counted from the COC grid, not from this grid, so this grid needs at
                 // least as many rows as there are COCs. Row numrow here belongs to COC row numrow.
                 for (int numrow = 0; numrow < dataGridView_Input_COCs.RowCount; numrow++)
                 {
+                    // The first 200 slots of time and data are set to -1 to mark them unused, so
+                    // both arrays must hold at least 200 entries. This reset runs once per COC row,
+                    // so a slot left blank in one row does not keep the value of an earlier row.
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     // Column 0 is skipped through the i + 1 offset, and the last column is never
                     // read. With 12 columns, for example, cells 1 to 10 are read into slots 0 to
                     // 9.
@@ -89,17 +87,13 @@ namespace MUST
                         }
                     }
 
-                    // The point count comes from a data slot, not from the number of filled cells.
-                    // A slot still at -1 gives (int)-1 + 1 = 0.
-                    int numpoint = (int)data[LENPRODUCTKEY] + 1;// need to +1
-
                     // A COC row with no name gets no series, although its concentrations were
                     // still saved to the profile above.
                     if (dataGridView_Input_COCs.Rows[numrow].Cells[0].Value != null)
                     {
                         // The series name is the COC name, so two COC rows with the same name give
                         // two series with the same name.
-                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), numpoint);
+                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), 1);
 
                         // Colours are fixed per row position so each COC keeps its colour across
                         // redraws and regions. Rows past index 4 keep the chart's default colour.
@@ -282,14 +276,13 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                for (int k = 0; k < 200; k++)
-                {
-                    time[k] = -1;
-                    data[k] = -1;
-                }
-
                 for (int numrow = 0; numrow < dataGridView_Input_COCs.RowCount; numrow++)
                 {
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     for (int i = 0; i < dataGridView_timedependent_source2.ColumnCount - 2; i++)
                     {
                         if (Convert.ToString(dataGridView_timedependent_source2.Rows[numrow].Cells[i + 1].Value) != "")
@@ -319,13 +312,10 @@ namespace MUST
                             time[i] = i;
                         }
                     }
-                    // The same point count rule as Region 1 applies: a slot still at -1 gives 0
-                    // points.
-                    int numpoint = (int)data[LENPRODUCTKEY] + 1;// need to +1
 
                     if (dataGridView_Input_COCs.Rows[numrow].Cells[0].Value != null)
                     {
-                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), numpoint);
+                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), 1);
 
                         if (numrow == 0)
                         {
@@ -377,14 +367,13 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                for (int k = 0; k < 200; k++)
-                {
-                    time[k] = -1;
-                    data[k] = -1;
-                }
-
                 for (int numrow = 0; numrow < dataGridView_Input_COCs.RowCount; numrow++)
                 {
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     for (int i = 0; i < dataGridView_timedependent_source3.ColumnCount - 2; i++)
                     {
                         if (Convert.ToString(dataGridView_timedependent_source3.Rows[numrow].Cells[i + 1].Value) != "")
@@ -414,11 +403,10 @@ namespace MUST
                             time[i] = i;
                         }
                     }
-                    int numpoint = (int)data[LENPRODUCTKEY] + 1;// need to +1
 
                     if (dataGridView_Input_COCs.Rows[numrow].Cells[0].Value != null)
                     {
-                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), numpoint);
+                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), 1);
 
                         if (numrow == 0)
                         {
@@ -470,14 +458,13 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                for (int k = 0; k < 200; k++)
-                {
-                    time[k] = -1;
-                    data[k] = -1;
-                }
-
                 for (int numrow = 0; numrow < dataGridView_Input_COCs.RowCount; numrow++)
                 {
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     for (int i = 0; i < dataGridView_timedependent_source4.ColumnCount - 2; i++)
                     {
                         if (Convert.ToString(dataGridView_timedependent_source4.Rows[numrow].Cells[i + 1].Value) != "")
@@ -507,11 +494,10 @@ namespace MUST
                             time[i] = i;
                         }
                     }
-                    int numpoint = (int)data[LENPRODUCTKEY] + 1;// need to +1
 
                     if (dataGridView_Input_COCs.Rows[numrow].Cells[0].Value != null)
                     {
-                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), numpoint);
+                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), 1);
 
                         if (numrow == 0)
                         {
@@ -562,14 +548,13 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                for (int k = 0; k < 200; k++)
-                {
-                    time[k] = -1;
-                    data[k] = -1;
-                }
-
                 for (int numrow = 0; numrow < dataGridView_Input_COCs.RowCount; numrow++)
                 {
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     for (int i = 0; i < dataGridView_timedependent_source5.ColumnCount - 2; i++)
                     {
                         if (Convert.ToString(dataGridView_timedependent_source5.Rows[numrow].Cells[i + 1].Value) != "")
@@ -599,11 +584,10 @@ namespace MUST
                             time[i] = i;
                         }
                     }
-                    int numpoint = (int)data[LENPRODUCTKEY] + 1;// need to +1
 
                     if (dataGridView_Input_COCs.Rows[numrow].Cells[0].Value != null)
                     {
-                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), numpoint);
+                        Series_History[numrow] = new Series(dataGridView_Input_COCs.Rows[numrow].Cells[0].Value.ToString(), 1);
 
                         if (numrow == 0)
                         {

@@ -19,19 +19,18 @@ namespace MUST
             {
                 chart_sourcefunction.Series.Clear();
 
-                // Every slot is set to -1 first so slots this pass does not fill read as unset.
-                // The loop assumes time and data hold at least 200 entries.
-                for (int i = 0; i < 200; i++)
-                {
-                    time[i] = -1;
-                    data[i] = -1;
-                }
-
                 // The rows walked are counted from the contaminant grid, not from this grid. This
                 // grid needs at least that many rows, and concentrationA1 needs that many
                 // sub-arrays.
                 for (int i = 0; i < dataGridView_Input_COCs.RowCount; i++)
                 {
+                    // Every slot is set to -1 for each row so slots this row does not fill read as
+                    // unset. The loop assumes time and data hold at least 200 entries.
+                    for (int k = 0; k < 200; k++)
+                    {
+                        time[k] = -1;
+                        data[k] = -1;
+                    }
                     // Column 0 and the last column are not concentration cells, so the loop covers
                     // ColumnCount - 2 steps. Column j + 1 maps to time slot j, so with 22 columns,
                     // cells 1 to 20 fill slots 0 to 19.
@@ -76,16 +75,11 @@ namespace MUST
                     }
 
 
-                    // The value comes from the 21st time slot of the last contaminant row
-                    // processed. That slot stays -1 when the column was empty or the grid has
-                    // fewer columns, which makes index3 zero.
-                    int index3 = ((int)(data[20])) + 1;
                     if (dataGridView_Input_COCs.Rows[i].Cells[0].Value != null)
                     {
                         // A series is built only for a row with a contaminant name, which is also
-                        // used as the series name. Rows without a name add no series, but they
-                        // still overwrite data for the next row.
-                        Series_History[i] = new Series((dataGridView_Input_COCs.Rows[i].Cells[0].Value).ToString(), index3);
+                        // used as the series name. Rows without a name add no series.
+                        Series_History[i] = new Series((dataGridView_Input_COCs.Rows[i].Cells[0].Value).ToString(), 1);
                         // Only the first five rows get an explicit colour. Any later row keeps the
                         // chart's default palette colour.
                         if (i == 0)
@@ -176,7 +170,7 @@ namespace MUST
                 {
                     // On rejection the cell is reset to "10.0" and the method returns. The reset
                     // raises CellValueChanged again, which then stores 10 and redraws the arrow.
-                    if (doubleTemp == 0)
+                    if (doubleTemp <= 0)
                     {
                         MessageBox.Show("invalid input. Velocity connot smaller than 0.");
                         dataGridView_Input_Velocity.Rows[0].Cells[1].Value = "10.0";
@@ -204,12 +198,12 @@ namespace MUST
         private void dataGridView_Input_Dispersion_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Row 0's column 1 must be non-empty before any row is checked. Each row is then gated
-            // on column 2 but parsed from column 1.
+            // on and parsed from column 1.
             if (dataGridView_Input_Dispersion.RowCount != 0 && Convert.ToString(dataGridView_Input_Dispersion.Rows[0].Cells[1].Value) != "")
             {
                 for (int i = 0; i < dataGridView_Input_Dispersion.RowCount; i++)
                 {
-                    if (dataGridView_Input_Dispersion.Rows[i].Cells[2].Value != null)
+                    if (dataGridView_Input_Dispersion.Rows[i].Cells[1].Value != null)
                     {
                         string strTemp = dataGridView_Input_Dispersion.Rows[i].Cells[1].Value.ToString();
                         double doubleTemp = 0;

@@ -119,11 +119,10 @@ namespace MUST
 
                             
 
-                            // Unlike the 2D and 3D line branches, the two endpoints are stored in
-                            // the order typed, not sorted. For example, 200 then 50 gives
-                            // plotarea[0] = 200 and plotarea[1] = 50.
-                            MUSTProfile.plotarea[0] = temp1; //inptstr.twopoint_X1
-                            MUSTProfile.plotarea[1] = temp2; //inptstr.twopoint_X2
+                            // As in the 2D and 3D line branches, the two endpoints are sorted. For
+                            // example, 200 then 50 gives plotarea[0] = 50 and plotarea[1] = 200.
+                            MUSTProfile.plotarea[0] = Math.Min(temp1, temp2); //inptstr.twopoint_X1
+                            MUSTProfile.plotarea[1] = Math.Max(temp1, temp2); //inptstr.twopoint_X2
 
                             // The marker is drawn as a band between the two x values. Its second
                             // extent is l / 15; for l = 300 that is 20.

@@ -232,11 +232,10 @@ namespace MUST
                     chart_result_together.Series.Clear();
                     if (flag[0] == true)
                     {
-                        int data_temp_num = (int)(data[9]) + 1;
-                        // The second Series argument is the number of Y values per point, here
-                        // taken from data[9]. Each contaminant gets a fixed colour in the combined
-                        // chart: red, yellow, spring green, orchid, blue for C1 to C5.
-                        Series series_1 = new Series(dataGridView_Input_COCs.Rows[0].Cells[0].Value.ToString(), data_temp_num);
+                        // The second Series argument is the number of Y values per point, one
+                        // here. Each contaminant gets a fixed colour in the combined chart: red,
+                        // yellow, spring green, orchid, blue for C1 to C5.
+                        Series series_1 = new Series(dataGridView_Input_COCs.Rows[0].Cells[0].Value.ToString(), 1);
                         series_1.Color = Color.FromArgb(255, 0, 0);
                         create_chart_together(chart_result_together, data, time, dataGridView_Input_COCs.Rows[0].Cells[0].Value.ToString(), series_1);
                         if (panel_result_CBSelectRisk.Visible == true) chart_result_together.ChartAreas[0].AxisY.Title = "Risk";
@@ -296,8 +295,7 @@ namespace MUST
                         // when the file ended early.
                         if (flag[1] == true)
                         {
-                            int data_temp_num = (int)(data[9]) + 1;
-                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[1].Cells[0].Value.ToString(), data_temp_num);
+                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[1].Cells[0].Value.ToString(), 1);
                             series_1.Color = Color.FromArgb(255, 255, 0);
                             create_chart_together(chart_result_together, data, time, dataGridView_Input_COCs.Rows[1].Cells[0].Value.ToString(), series_1);
                             if (panel_result_CBSelectRisk.Visible == true) chart_result_together.ChartAreas[0].AxisY.Title = "Risk";
@@ -353,8 +351,7 @@ namespace MUST
 
                         if (flag[2] == true)
                         {
-                            int data_temp_num = (int)(data[9]) + 1;
-                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[2].Cells[0].Value.ToString(), data_temp_num);
+                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[2].Cells[0].Value.ToString(), 1);
                             series_1.Color = Color.FromArgb(0, 255, 127);
                             create_chart_together(chart_result_together, data, time, dataGridView_Input_COCs.Rows[2].Cells[0].Value.ToString(), series_1);
                             if (panel_result_CBSelectRisk.Visible == true) chart_result_together.ChartAreas[0].AxisY.Title = "Risk";
@@ -410,8 +407,7 @@ namespace MUST
 
                         if (flag[3] == true)
                         {
-                            int data_temp_num = (int)(data[9]) + 1;
-                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[3].Cells[0].Value.ToString(), data_temp_num);
+                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[3].Cells[0].Value.ToString(), 1);
                             series_1.Color = Color.FromArgb(218, 112, 214);
                             create_chart_together(chart_result_together, data, time, dataGridView_Input_COCs.Rows[3].Cells[0].Value.ToString(), series_1);
                             if (panel_result_CBSelectRisk.Visible == true) chart_result_together.ChartAreas[0].AxisY.Title = "Risk";
@@ -466,8 +462,7 @@ namespace MUST
                         }
                         if (flag[4] == true)
                         {
-                            int data_temp_num = (int)(data[9]) + 1;
-                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[4].Cells[0].Value.ToString(), data_temp_num);
+                            Series series_1 = new Series(dataGridView_Input_COCs.Rows[4].Cells[0].Value.ToString(), 1);
                             series_1.Color = Color.FromArgb(0, 0, 255);
                             create_chart_together(chart_result_together, data, time, dataGridView_Input_COCs.Rows[4].Cells[0].Value.ToString(), series_1);
                             if (panel_result_CBSelectRisk.Visible == true) chart_result_together.ChartAreas[0].AxisY.Title = "Risk";
@@ -479,11 +474,10 @@ namespace MUST
                     if (panel_result_CBSelectRisk.Visible == true)
                     {
                         // Each band is an area series with 75 of 255 alpha, so the contaminant
-                        // curves stay visible through it. The band series also take max_value as
-                        // their Y-values-per-point count.
-                        Series series_high_medium_low_risk_area_01 = new Series("High Risk", max_value);
-                        Series series_high_medium_low_risk_area_02 = new Series("Medium Risk", max_value);
-                        Series series_high_medium_low_risk_area_03 = new Series("Low Risk", max_value);
+                        // curves stay visible through it.
+                        Series series_high_medium_low_risk_area_01 = new Series("High Risk", 1);
+                        Series series_high_medium_low_risk_area_02 = new Series("Medium Risk", 1);
+                        Series series_high_medium_low_risk_area_03 = new Series("Low Risk", 1);
                         series_high_medium_low_risk_area_01.BorderDashStyle = ChartDashStyle.Dash;
                         series_high_medium_low_risk_area_01.BorderWidth = 2;
                         series_high_medium_low_risk_area_01.Color = Color.FromArgb(75, 255, 0, 0);

@@ -89,12 +89,9 @@ namespace MUST
         private void create_chart(Chart chart, double[] c_data, double[] c_time, string name, string type)
         {
 
-            // The Series constructor's second argument is a Y-value count, so this sets how many Y
-            // values each point holds; it is not a point count. c_data.Max() throws on an empty
-            // array, and a maximum of 2.3 gives 3, so each point holds 4 Y values.
-            int max_risk = Convert.ToInt32(Math.Ceiling(c_data.Max()));
-
-            Series series = new Series(name, max_risk + 1);
+            // The Series constructor's second argument is a Y-value count, so each point holds
+            // one Y value; it is not a point count.
+            Series series = new Series(name, 1);
 
             series.Color = Color.FromArgb(0, 0, 0);
             series.BorderWidth = 1;
@@ -122,10 +119,9 @@ namespace MUST
             // Their alpha of 75 keeps the curve visible through the fill.
             if (type == "risk")
             {
-                int LD50 = Convert.ToInt32(Math.Ceiling(c_data.Max()));
-                Series series1 = new Series("High Risk", LD50);
-                Series series2 = new Series("Medium Risk", LD50);
-                Series series3 = new Series("Low Risk", LD50);
+                Series series1 = new Series("High Risk", 1);
+                Series series2 = new Series("Medium Risk", 1);
+                Series series3 = new Series("Low Risk", 1);
                 series1.BorderDashStyle = ChartDashStyle.Dash;
                 series1.BorderWidth = 2;
                 series1.Color = Color.FromArgb(75, 255, 0, 0);

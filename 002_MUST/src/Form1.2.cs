@@ -163,7 +163,7 @@ namespace MUST
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The busy cursor stays on through the long sequence of grid updates and is
-                // restored only when loading succeeds.
+                // restored when the file is loaded or refused.
                 this.Cursor = Cursors.AppStarting;
                 // call function 0 reset data
                 resetToolStripMenuItem_Click(sender, e);
@@ -179,7 +179,17 @@ namespace MUST
                     string jsonString = System.IO.File.ReadAllText(filePath);
 
                     // 使用Deserialize方法将JSON格式的字符串转换为类的实例
-                    MUSTProfile mustProfile = JsonSerializer.Deserialize<MUSTProfile>(jsonString);
+                    MUSTProfile mustProfile;
+                    try
+                    {
+                        mustProfile = JsonSerializer.Deserialize<MUSTProfile>(jsonString);
+                    }
+                    catch (JsonException)
+                    {
+                        MessageBox.Show("Invalid Input File. Please find another file to read", "Error");
+                        this.Cursor = Cursors.Default;
+                        return;
+                    }
 
 
                     //call function 1 general setup
@@ -198,6 +208,7 @@ namespace MUST
                     else
                     {
                         MessageBox.Show("Invalid Input File. Please find another file to read", "Error");
+                        this.Cursor = Cursors.Default;
                         return;
                     }
 

@@ -457,7 +457,7 @@ namespace MUST
             }
             for (int i = 0; i < dataGridView_Input_PlotType.RowCount; i++)
             {
-                if (Convert.ToString(dataGridView_Input_PlotType.Rows[i].Cells[1].Value) == null)
+                if (Convert.ToString(dataGridView_Input_PlotType.Rows[i].Cells[1].Value) == "")
                 {
                     string caption = "Invalid input";
                     MessageBox.Show("Please check input of Model Configuration. \n Plot Type Input Value should input number value.", caption);
@@ -1279,18 +1279,21 @@ namespace MUST
             else
             {
                 MessageBox.Show("The exe isn't find. Please check your software is completely.");
+                this.Cursor = System.Windows.Forms.Cursors.Default;
                 return;
             }
             fortran.WindowStyle = ProcessWindowStyle.Hidden;
             Process p;
             try
             {
-                // If the solver cannot be started, the method returns and the form stays on the
-                // input view.
+                // If the solver cannot be started, the reason is shown, the method returns and the
+                // form stays on the input view.
                 p = Process.Start(fortran);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
+                this.Cursor = System.Windows.Forms.Cursors.Default;
                 return;
             }
 

@@ -17,8 +17,8 @@ namespace MUST
         /// </summary>
         public void CopyFolder(DirectoryInfo source, DirectoryInfo target)
         {
-            // Any exception ends the copy with no message. Files and folders copied before the
-            // failure stay in place.
+            // Any exception ends the copy of this folder and is shown. Files and folders copied
+            // before the failure stay in place.
             try
             {
                 // CreateDirectory does nothing if the folder already exists, so copying into an
@@ -45,9 +45,9 @@ namespace MUST
                     CopyFolder(diSourceSubDir, nextTargetSubDir);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -115,6 +115,8 @@ namespace MUST
             dataGridView_Input_Exposure_ReferenceDose.Rows.Clear();
             dataGridView_Input_Exposure_SlopeFactor.Rows.Clear();
             dataGridView_Input_PlotType.Rows.Clear();
+            // With no plot type selected, the output page reseeds its grid on the next visit.
+            comboBox_Input_PlotType.SelectedIndex = -1;
             // The dimension and boundary radios are set back to their defaults last. In 1D no
             // CheckedChanged fires, so the handler is called directly to refill the cleared grids,
             // as Form1_Load does.

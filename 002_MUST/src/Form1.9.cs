@@ -556,9 +556,10 @@ namespace MUST
                                 if (i == 1)
                                 {
                                     // The upper bound must be at least the lower bound; equal
-                                    // values are accepted. A bad Y2 or Z2 is reset to its lower
-                                    // value, which gives a zero-thickness region instead of 0.
-                                    if (id < System.Convert.ToDouble(dataGridView_Input_SourceRegion.Rows[0].Cells[j + 1].Value))
+                                    // values are accepted, and an empty lower bound is not
+                                    // compared. A bad Y2 or Z2 is reset to its lower value, which
+                                    // gives a zero-thickness region instead of 0.
+                                    if (double.TryParse(System.Convert.ToString(dataGridView_Input_SourceRegion.Rows[0].Cells[j + 1].Value), out double y1) && id < y1)
                                     {
                                         MessageBox.Show("invalid input, the Y2 value should larger than Y1");
                                         dataGridView_Input_SourceRegion.Rows[1].Cells[j + 1].Value = dataGridView_Input_SourceRegion.Rows[0].Cells[j + 1].Value;
@@ -567,7 +568,7 @@ namespace MUST
                                 }
                                 else if (i == 3)
                                 {
-                                    if (id < System.Convert.ToDouble(dataGridView_Input_SourceRegion.Rows[2].Cells[j + 1].Value))
+                                    if (double.TryParse(System.Convert.ToString(dataGridView_Input_SourceRegion.Rows[2].Cells[j + 1].Value), out double z1) && id < z1)
                                     {
                                         MessageBox.Show("invalid input, the Z2 value should larger than Z1");
                                         dataGridView_Input_SourceRegion.Rows[3].Cells[j + 1].Value = dataGridView_Input_SourceRegion.Rows[2].Cells[j + 1].Value;

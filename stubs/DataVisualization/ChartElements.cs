@@ -223,11 +223,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private Font font = Chart.BaseFont;
 
         /// <summary>
-        /// yValues is how many Y values each point holds in the framework's control; points here
-        /// hold only the one given to AddXY, so any number is accepted and not kept.
+        /// yValues is how many Y values each point holds in the framework's control, which takes 1
+        /// to 32; points here hold only the one given to AddXY, so the number is checked, not kept.
         /// </summary>
         public Series(string name, int yValues)
         {
+            if (yValues < 1 || yValues > 32)
+            {
+                throw new ArgumentOutOfRangeException(nameof(yValues));
+            }
             Name = name ?? "";
             Points = new DataPointCollection(Owner);
         }

@@ -214,6 +214,8 @@ namespace MUST.Tests
                 Edit(form, "dataGridView_Input_SourceRegion", 0, 1, "-1");
                 Edit(form, "dataGridView_Input_SourceRegion", 0, 1, "edge");
                 Assert.Equal(new double[] { 0, 20, 0, 30 }, Column(form, "dataGridView_Input_SourceRegion", 1).Select(Convert.ToDouble));
+                // An emptied Y1 leaves Y2 unchecked against it.
+                Edit(form, "dataGridView_Input_SourceRegion", 0, 1, "");
                 Assert.Equal(new double[] { 0, 20, 0, 30 }, Profile(form).source1);
                 Assert.Equal(new[] { "invalid input, the Y2 value should larger than Y1", "invalid input, the value cannot larger than Domain",
                     "invalid input, the value cannot smaller than 0", "invalid input. The Source Region Value Should be numeric." }, dialogs.Messages);
@@ -246,14 +248,14 @@ namespace MUST.Tests
             {
                 Harness.Click(form, "bt_COCs_addCOCs");
                 Harness.Click(form, "bt_Source");
-                Harness.Click(form, "bt_Input_SourceHistory");
-                Edit(form, "dataGridView_Input_SourceConcentration", 0, 1, "25");
+                Edit(form, "dataGridView_Input_SourceConcentration", 0, 1, "40");
                 Edit(form, "dataGridView_Input_SourceConcentration", 1, 1, "4");
+                Harness.Click(form, "bt_Input_SourceHistory");
                 Assert.Equal(0.0, Profile(form).SourceHistory);
-                Assert.Equal(new double[] { 25, 4, 0, 0, 0 }, Profile(form).concentration1);
+                Assert.Equal(new double[] { 40, 4, 0, 0, 0 }, Profile(form).concentration1);
                 Chart chart = Harness.Get<Chart>(form, "chart_sourcefunction");
                 Assert.True(chart.Visible);
-                Assert.Equal(Enumerable.Range(0, 11).Select(t => new[] { t, 25.0 }), Points(chart.Series[0]));
+                Assert.Equal(Enumerable.Range(0, 11).Select(t => new[] { t, 40.0 }), Points(chart.Series[0]));
                 Assert.Equal(Enumerable.Range(0, 11).Select(t => new[] { t, 4.0 }), Points(chart.Series[1]));
                 Assert.Empty(dialogs.Messages);
             }
@@ -274,6 +276,14 @@ namespace MUST.Tests
                 Assert.Equal(0.5, Profile(form).Sourcedecayrate[0]);
                 Series series = Harness.Get<Chart>(form, "chart_sourcefunction").Series[0];
                 Assert.Equal(Enumerable.Range(0, 11).Select(t => new[] { t, 10.0 * Math.Exp(-0.5 * t) }), Points(series));
+                // After a concentration is typed, a compound added takes the default decay rate of 1.0.
+                Edit(form, "dataGridView_Input_SourceConcentration", 0, 1, "20");
+                Harness.Click(form, "bt_COCs");
+                Harness.Click(form, "bt_COCs_addCOCs");
+                Harness.Click(form, "bt_Source");
+                Harness.Click(form, "bt_Input_SourceHistory");
+                series = Harness.Get<Chart>(form, "chart_sourcefunction").Series[1];
+                Assert.Equal(Enumerable.Range(0, 11).Select(t => new[] { t, 10.0 * Math.Exp(-t) }), Points(series));
                 Assert.Empty(dialogs.Messages);
             }
         }
@@ -284,6 +294,7 @@ namespace MUST.Tests
             using (Form1 form = Harness.ShowForm1())
             using (Dialogs dialogs = new Dialogs())
             {
+                Harness.Click(form, "bt_COCs_addCOCs");
                 Harness.Click(form, "bt_Source");
                 Harness.Click(form, "bt_Input_SourceHistory");
                 Check(form, "radioBotton_boundary_timedependent");
@@ -298,6 +309,9 @@ namespace MUST.Tests
                 Series series = Harness.Get<Chart>(form, "chart_sourcefunction").Series[0];
                 Assert.Equal(SeriesChartType.StepLine, series.ChartType);
                 Assert.Equal(new[] { new[] { 0, 10.0 }, new[] { 1, 7.0 } }, Points(series));
+                // A cell left blank ends that compound's curve; it does not take the first one's value.
+                Edit(form, "dataGridView_timedependent_source1", 1, 2, "");
+                Assert.Equal(new[] { new[] { 0, 10.0 } }, Points(Harness.Get<Chart>(form, "chart_sourcefunction").Series[1]));
                 Harness.Click(form, "bt_SourceHistory_deleteTime");
                 Assert.Equal(3, Grid(form, "dataGridView_timedependent_source1").ColumnCount);
                 Assert.Equal(1.0, Profile(form).Manually_timepoints_number);
@@ -378,6 +392,7 @@ namespace MUST.Tests
                 Harness.Click(form, "bt_Transport");
                 Edit(form, "dataGridView_Input_Velocity", 0, 1, "fast");
                 Edit(form, "dataGridView_Input_Velocity", 0, 1, "0");
+                Edit(form, "dataGridView_Input_Velocity", 0, 1, "-5");
                 Assert.Equal(new object[] { "10.0" }, Column(form, "dataGridView_Input_Velocity", 1));
                 Assert.Equal(10.0, Profile(form).velocity);
                 Edit(form, "dataGridView_Input_Dispersion", 0, 1, "-1");
@@ -389,7 +404,7 @@ namespace MUST.Tests
                 Edit(form, "dataGridView_Input_Retardation", 1, 2, "-2");
                 Assert.Equal(2.0, Profile(form).Retardation[1]);
                 Assert.Equal(new[] { "invalid input. Velocity Should be numeric.", "invalid input. Velocity connot smaller than 0.",
-                    "invalid input. Dispersion connot smaller than 0.", "invalid input. Transport Decay rate connot be negative.",
+                    "invalid input. Velocity connot smaller than 0.", "invalid input. Dispersion connot smaller than 0.", "invalid input. Transport Decay rate connot be negative.",
                     "invalid input. Yield coeficient should be numeric.", "invalid input. Retardation connot be negative." }, dialogs.Messages);
             }
         }
@@ -462,6 +477,8 @@ namespace MUST.Tests
                 // The line is drawn as a band of depth L/15 along x.
                 Assert.Equal(new double[] { 80, 0, 0 }, Area1D(form).planeSource.Point1);
                 Assert.Equal(new double[] { 0, 100.0 / 15, 0 }, Area1D(form).planeSource.Point2);
+                Edit(form, "dataGridView_Input_PlotType", 0, 1, "90");
+                Assert.Equal(new double[] { 80, 90 }, Profile(form).plotarea.Take(2));
                 Assert.Empty(dialogs.Messages);
             }
         }

@@ -112,6 +112,7 @@ namespace MUST.Tests
             using (Dialogs dialogs = new Dialogs())
             {
                 Harness.Click(form, "bt_COCs_addCOCs");
+                Harness.Click(form, "bt_OutputMethod");
                 Menu(form, "resetToolStripMenuItem");
                 // The compounds page gives back one compound, whose name box Mono shows empty.
                 Harness.Click(form, "bt_COCs");
@@ -162,16 +163,19 @@ namespace MUST.Tests
         }
 
         [Fact]
-        public void OpenFileRefusesAProfileWithoutDimensions()
+        public void OpenFileRefusesAProfileWithoutDimensionsOrNotInJson()
         {
-            string path = Path.Combine(NewFolder(), "nodimensions.json");
+            string path = Path.Combine(NewFolder(), "nodimensions.json"), broken = Path.Combine(NewFolder(), "broken.json");
             File.WriteAllText(path, "{ \"dimensions\": 0 }");
+            File.WriteAllText(broken, "dimensions = 3");
             using (Form1 form = Harness.ShowForm1())
             using (Dialogs dialogs = new Dialogs { FileName = path })
             {
                 Menu(form, "openFileToolStripMenuItem");
+                dialogs.FileName = broken;
+                Menu(form, "openFileToolStripMenuItem");
 
-                Assert.Equal(new[] { "Invalid Input File. Please find another file to read" }, dialogs.Messages);
+                Assert.Equal(new[] { "Invalid Input File. Please find another file to read", "Invalid Input File. Please find another file to read" }, dialogs.Messages);
             }
         }
 

@@ -165,15 +165,15 @@ namespace MUST.Tests
         {
             // Daily intake per mg/L with the default exposure: IR * EF * ED / (BW * AT).
             double intake = 2.0 * 350 * 30 / (70 * 25550);
-            double[] risk = OneDimensionalDefaults.Select(c => c * intake * 0.5).ToArray();
-            double[] hazard = OneDimensionalDefaults.Select(c => c * intake / 1e-4).ToArray();
+            double[] risk = OneDimensionalDefaults.Select(c => c * intake * 0.05).ToArray();
+            double[] hazard = OneDimensionalDefaults.Select(c => c * intake / 1e-6).ToArray();
             using (Form1 form = Harness.ShowForm1())
             using (Dialogs dialogs = new Dialogs())
             {
                 Harness.Click(form, "bt_ExposureCalculation");
                 Harness.Get<CheckBox>(form, "checkBox_Input_Risk_assessment").Checked = true;
-                Edit(form, "dataGridView_Input_Exposure_SlopeFactor", 0, 2, "0.5");
-                Edit(form, "dataGridView_Input_Exposure_ReferenceDose", 0, 2, "0.0001");
+                Edit(form, "dataGridView_Input_Exposure_SlopeFactor", 0, 2, "0.05");
+                Edit(form, "dataGridView_Input_Exposure_ReferenceDose", 0, 2, "0.000001");
                 VisitPagesAndRun(form);
                 Harness.Click(form, "bt_Result_risk");
 
@@ -181,15 +181,15 @@ namespace MUST.Tests
                 Assert.Equal(1, Form1.concentration_risk);
                 Assert.Equal("Target Cancer Risk", Harness.Get<ComboBox>(form, "comboBox_result_SelectRisk").SelectedItem);
                 AssertCurve(c1.Series[0], Years, risk);
-                // The highest risk, 1.5e-4, lies above 1e-4: high, medium and low bands.
-                AssertBands(c1, ("High Risk", risk[10]), ("Medium Risk", 1e-4), ("Low Risk", 1e-6));
-                AssertBands(together, ("High Risk", risk[10]), ("Medium Risk", 1e-4), ("Low Risk", 1e-6));
+                // The highest risk, 1.5e-5, lies between 1e-6 and 1e-4: medium and low bands.
+                AssertBands(c1, ("Medium Risk", risk[10]), ("Low Risk", 1e-6));
+                AssertBands(together, ("Medium Risk", risk[10]), ("Low Risk", 1e-6));
 
                 Choose(form, "comboBox_result_SelectRisk", "Target Hazard");
                 AssertCurve(c1.Series[0], Years, hazard);
-                // The highest hazard quotient, 3.0, lies between 1 and 10: medium and low bands.
-                AssertBands(c1, ("Medium Risk", hazard[10]), ("Low Risk", 1.0));
-                AssertBands(together, ("Medium Risk", hazard[10]), ("Low Risk", 1.0));
+                // The highest hazard quotient, 300, lies above 10: high, medium and low bands.
+                AssertBands(c1, ("High Risk", hazard[10]), ("Medium Risk", 10.0), ("Low Risk", 1.0));
+                AssertBands(together, ("High Risk", hazard[10]), ("Medium Risk", 10.0), ("Low Risk", 1.0));
 
                 Harness.Click(form, "bt_concentration");
                 Assert.Equal(0, Form1.concentration_risk);
@@ -325,6 +325,12 @@ namespace MUST.Tests
                 Check(form, "radioBotton_boundary_timedependent");
                 RunWithout(form, dialogs, "dataGridView_timedependent_source1", 0, 1, "panel_Input_Source_manually_DbC1",
                     "Please check your input in Concentration. \n The Region 1 Concentration should input number value.");
+                // The observation point's cell is left without a value.
+                dialogs.Messages.Clear();
+                Edit(form, "dataGridView_Input_PlotType", 0, 1, null);
+                Run(form);
+                Assert.Equal("Please check input of Model Configuration. \n Plot Type Input Value should input number value.", dialogs.Messages.FirstOrDefault());
+                Assert.True(Harness.Get<Control>(form, "panel_Input_OutputMethod").Visible);
             }
         }
 

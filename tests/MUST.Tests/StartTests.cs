@@ -39,6 +39,22 @@ namespace MUST.Tests
         }
 
         [Fact]
+        public void CopyingTheSolverFilesSaysWhenOneCannotBeCopied()
+        {
+            string source = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()), target = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(source);
+            File.WriteAllText(Path.Combine(source, "solver.exe"), "solver");
+            // A file stands where the folder is to go.
+            File.WriteAllText(target, "not a folder");
+            using (Form1 form = Harness.NewForm1())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                form.CopyFolder(new DirectoryInfo(source), new DirectoryInfo(target));
+                Assert.Single(dialogs.Messages);
+            }
+        }
+
+        [Fact]
         public void SetupCopiesTheLicenceAndAsksBeforeReplacingIt()
         {
             string appData = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
