@@ -218,11 +218,9 @@ namespace MUST
                         create_chart(chart_c1, data, time, dataGridView_Input_COCs.Rows[0].Cells[0].Value.ToString(), "concentration");
                     else
                     {
-                        // In risk mode, max_value starts from the integer part of the 10th stored
-                        // value plus one, and max_risk_value from the largest buffer entry. Later
-                        // contaminants only raise them, so both end as maxima over all plotted
-                        // contaminants. Example: data[9] = 2.7 gives 3.
-                        max_value = (int)(data[9]) + 1;
+                        // In risk mode, max_risk_value starts from the largest buffer entry. Later
+                        // contaminants only raise it, so it ends as the maximum over all plotted
+                        // contaminants.
                         // data.Max() scans the whole buffer, so -1 fillers or values left by an
                         // earlier contaminant can count toward it.
                         max_risk_value = data.Max();
@@ -285,7 +283,6 @@ namespace MUST
                             create_chart(chart_c2, data, time, dataGridView_Input_COCs.Rows[1].Cells[0].Value.ToString(), "concentration");
                         else
                         {
-                            if (max_value < (int)data[9] + 1) max_value = (int)data[9] + 1;
                             if (max_risk_value < data.Max()) max_risk_value = data.Max();
                             create_chart(chart_c2, data, time, dataGridView_Input_COCs.Rows[1].Cells[0].Value.ToString(), "risk");
                             chart_c2.ChartAreas[0].AxisY.Title = "Risk";
@@ -343,7 +340,6 @@ namespace MUST
                             create_chart(chart_c3, data, time, dataGridView_Input_COCs.Rows[2].Cells[0].Value.ToString(), "concentration");
                         else
                         {
-                            if (max_value < (int)data[9] + 1) max_value = (int)data[9] + 1;
                             if (max_risk_value < data.Max()) max_risk_value = data.Max();
                             create_chart(chart_c3, data, time, dataGridView_Input_COCs.Rows[2].Cells[0].Value.ToString(), "risk");
                             chart_c3.ChartAreas[0].AxisY.Title = "Risk";
@@ -399,7 +395,6 @@ namespace MUST
                             create_chart(chart_c4, data, time, dataGridView_Input_COCs.Rows[3].Cells[0].Value.ToString(), "concentration");
                         else
                         {
-                            if (max_value < (int)data[9] + 1) max_value = (int)data[9] + 1;
                             if (max_risk_value < data.Max()) max_risk_value = data.Max();
                             create_chart(chart_c4, data, time, dataGridView_Input_COCs.Rows[3].Cells[0].Value.ToString(), "risk");
                             chart_c4.ChartAreas[0].AxisY.Title = "Risk";
@@ -455,7 +450,6 @@ namespace MUST
                             create_chart(chart_c5, data, time, dataGridView_Input_COCs.Rows[4].Cells[0].Value.ToString(), "concentration");
                         else
                         {
-                            if (max_value < (int)data[9] + 1) max_value = (int)data[9] + 1;
                             if (max_risk_value < data.Max()) max_risk_value = data.Max();
                             create_chart(chart_c5, data, time, dataGridView_Input_COCs.Rows[4].Cells[0].Value.ToString(), "risk");
                             chart_c5.ChartAreas[0].AxisY.Title = "Risk";

@@ -86,7 +86,6 @@ namespace MUST
         public double c4_risk_min = 1000;
         public double c5_risk_min = 1000;
 
-        public int max_value = 0;
         public double max_risk_value = 0;
 
         public double x_max = 0;
