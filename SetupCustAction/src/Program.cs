@@ -9,8 +9,7 @@ namespace SetupCustAction
     {
         static void Main(string[] args)
         {
-            String defaultPath = @".\";
-            defaultPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\MUST\\";
+            String defaultPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\MUST\\";
 
             String mustpath = defaultPath + "License.lic";
             // The source license is looked up beside the running executable, not in the current
