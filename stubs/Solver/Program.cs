@@ -6,7 +6,7 @@
 //
 // Inputs (from the folder holding type.txt: the exe's own folder, else the working directory):
 //   type.txt        line 2 is the boundary, 1 (first-type) or 3 (third-type); P below.
-//   newdata.txt     constant or exponential source (layout: Form1.3.cs, runToolStripMenuItem_Click).
+//   newdata.txt     constant or exponential source (layout: Form1.Run.cs, runToolStripMenuItem_Click).
 //   newdataforT.txt time-dependent ("TS") source; used when it is the only input file, or when both
 //                   exist and the exe name contains " TS ".
 //   Each value line is read by its leading number ("1e-5.0" reads as 1e-5); label lines (only a
