@@ -379,7 +379,7 @@ namespace MUST
             radioButton_dimension_1D.CheckedChanged += radioButton_dimension_1D_CheckedChanged;
             menuStrip1.BackColor = System.Drawing.Color.AliceBlue;
             menuStrip1.Font = new System.Drawing.Font("Microsoft JhengHei UI", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-            menuStrip1.ImageScalingSize = new System.Drawing.Size(LENPRODUCTKEY, LENPRODUCTKEY);
+            menuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
             menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { fileToolStripMenuItem, helpToolStripMenuItem, aboutToolStripMenuItem, runToolStripMenuItem, resetToolStripMenuItem });
             menuStrip1.Location = new System.Drawing.Point(0, 0);
             menuStrip1.Name = "menuStrip1";
@@ -547,7 +547,7 @@ namespace MUST
             panel_Input_Exposure.Dock = System.Windows.Forms.DockStyle.Top;
             panel_Input_Exposure.Location = new System.Drawing.Point(0, 3096);
             panel_Input_Exposure.Name = "panel_Input_Exposure";
-            panel_Input_Exposure.Padding = new System.Windows.Forms.Padding(10, LENPRODUCTKEY, 0, 0);
+            panel_Input_Exposure.Padding = new System.Windows.Forms.Padding(10, 20, 0, 0);
             panel_Input_Exposure.Size = new System.Drawing.Size(606, 850);
             panel_Input_Exposure.TabIndex = 6;
             panel_Input_Exposure_ToxicologicalDBpart.AutoScroll = true;
