@@ -358,9 +358,9 @@ namespace MUST
             else { px_min = px1; px_max = px2; }
 
 
-            planeSource.SetOrigin((double)(px_min), (double)(py_min), (double)(z));
-            planeSource.SetPoint1((double)(px_max), (double)(py_min), (double)(z));
-            planeSource.SetPoint2((double)(px_min), (double)(py_max), (double)(z));
+            planeSource.SetOrigin(px_min, py_min, z);
+            planeSource.SetPoint1(px_max, py_min, z);
+            planeSource.SetPoint2(px_min, py_max, z);
 
             vtkRenderWindow renWin = renderWindowControl1.RenderWindow;
             vtkRenderer ren1 = renWin.GetRenderers().GetFirstRenderer();

@@ -249,9 +249,9 @@ namespace MUST
             }
             // Origin, Point1 and Point2 define the rectangle edges. Coordinates are in the same
             // units as the grid from hexahedron().
-            planeSource_Plane1.SetOrigin((double)(x_1), (double)(y_1), 0.0);
-            planeSource_Plane1.SetPoint1((double)(x_2), (double)(y_1), 0.0);
-            planeSource_Plane1.SetPoint2((double)(x_1), (double)(y_2), 0.0);
+            planeSource_Plane1.SetOrigin(x_1, y_1, 0.0);
+            planeSource_Plane1.SetPoint1(x_2, y_1, 0.0);
+            planeSource_Plane1.SetPoint2(x_1, y_2, 0.0);
 
             vtkRenderWindow renderWindow = renderWindowControl_SourceRegion.RenderWindow;
             vtkRenderer renderer = renderWindow.GetRenderers().GetFirstRenderer();
@@ -312,9 +312,9 @@ namespace MUST
                 x_1 = px2;
                 x_2 = px1;
             }
-            planeSource_Plane2.SetOrigin((double)(x_1), (double)(y_1), 0.0);
-            planeSource_Plane2.SetPoint1((double)(x_2), (double)(y_1), 0.0);
-            planeSource_Plane2.SetPoint2((double)(x_1), (double)(y_2), 0.0);
+            planeSource_Plane2.SetOrigin(x_1, y_1, 0.0);
+            planeSource_Plane2.SetPoint1(x_2, y_1, 0.0);
+            planeSource_Plane2.SetPoint2(x_1, y_2, 0.0);
 
             vtkRenderWindow renderWindow = renderWindowControl_SourceRegion.RenderWindow;
             vtkRenderer renderer = renderWindow.GetRenderers().GetFirstRenderer();
@@ -374,9 +374,9 @@ namespace MUST
                 x_2 = px1;
             }
 
-            planeSource_Plane3.SetOrigin((double)(x_1), (double)(y_1), 0.0);
-            planeSource_Plane3.SetPoint1((double)(x_2), (double)(y_1), 0.0);
-            planeSource_Plane3.SetPoint2((double)(x_1), (double)(y_2), 0.0);
+            planeSource_Plane3.SetOrigin(x_1, y_1, 0.0);
+            planeSource_Plane3.SetPoint1(x_2, y_1, 0.0);
+            planeSource_Plane3.SetPoint2(x_1, y_2, 0.0);
 
             vtkRenderWindow renderWindow = renderWindowControl_SourceRegion.RenderWindow;
             vtkRenderer renderer = renderWindow.GetRenderers().GetFirstRenderer();
@@ -434,9 +434,9 @@ namespace MUST
                 x_2 = px1;
             }
 
-            planeSource_Plane4.SetOrigin((double)(x_1), (double)(y_1), 0.0);
-            planeSource_Plane4.SetPoint1((double)(x_2), (double)(y_1), 0.0);
-            planeSource_Plane4.SetPoint2((double)(x_1), (double)(y_2), 0.0);
+            planeSource_Plane4.SetOrigin(x_1, y_1, 0.0);
+            planeSource_Plane4.SetPoint1(x_2, y_1, 0.0);
+            planeSource_Plane4.SetPoint2(x_1, y_2, 0.0);
 
             vtkRenderWindow renderWindow = renderWindowControl_SourceRegion.RenderWindow;
             vtkRenderer renderer = renderWindow.GetRenderers().GetFirstRenderer();
@@ -494,9 +494,9 @@ namespace MUST
                 x_2 = px1;
             }
 
-            planeSource_Plane5.SetOrigin((double)(x_1), (double)(y_1), 0.0);
-            planeSource_Plane5.SetPoint1((double)(x_2), (double)(y_1), 0.0);
-            planeSource_Plane5.SetPoint2((double)(x_1), (double)(y_2), 0.0);
+            planeSource_Plane5.SetOrigin(x_1, y_1, 0.0);
+            planeSource_Plane5.SetPoint1(x_2, y_1, 0.0);
+            planeSource_Plane5.SetPoint2(x_1, y_2, 0.0);
 
             vtkRenderWindow renderWindow = renderWindowControl_SourceRegion.RenderWindow;
             vtkRenderer renderer = renderWindow.GetRenderers().GetFirstRenderer();
