@@ -34,8 +34,8 @@ namespace MUST
                 // The grid height is fitted to the row count: (template row height + 1 pixel
                 // border) times rows, plus the header. For example, with 22-pixel rows, 2 rows and
                 // a 23-pixel header, the height is 23 * 2 + 23 = 69.
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 2 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 2 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
                 pictureBox_InterArea_COCs_C2.Visible = true;
@@ -86,8 +86,8 @@ namespace MUST
 
                 MUSTProfile.compoundsNumber = 3;
                 dataGridView_Input_COCs.Rows[2].HeaderCell.Value = "C3";
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 3 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 3 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
@@ -126,8 +126,8 @@ namespace MUST
                 MUSTProfile.compoundsNumber = 4;
 
                 dataGridView_Input_COCs.Rows[3].HeaderCell.Value = "C4";
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 4 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 4 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
@@ -165,8 +165,8 @@ namespace MUST
 
                 MUSTProfile.compoundsNumber = 5;
                 dataGridView_Input_COCs.Rows[4].HeaderCell.Value = "C5";
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 5 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 5 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
                 pictureBox_InterArea_COCs_C2.Visible = true;
@@ -228,8 +228,8 @@ namespace MUST
                 MUSTProfile.COCsName[1] = "";
 
 
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 1 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 1 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
                 pictureBox_InterArea_COCs_C2.Visible = false;
@@ -291,8 +291,8 @@ namespace MUST
                 MUSTProfile.compoundsNumber = 2;
                 MUSTProfile.COCsName[2] = "";
 
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 2 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 2 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
                 pictureBox_InterArea_COCs_C2.Visible = true;
@@ -351,8 +351,8 @@ namespace MUST
                 MUSTProfile.COCsName[3] = "";
 
 
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 3 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 3 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
                 pictureBox_InterArea_COCs_C2.Visible = true;
@@ -411,8 +411,8 @@ namespace MUST
                 MUSTProfile.COCsName[4] = "";
 
 
-                int query1 = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 4 + dataGridView_Input_COCs.ColumnHeadersHeight;
-                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, query1);
+                int height = (dataGridView_Input_COCs.RowTemplate.Height + 1) * 4 + dataGridView_Input_COCs.ColumnHeadersHeight;
+                dataGridView_Input_COCs.Size = new System.Drawing.Size(dataGridView_Input_COCs.Size.Width, height);
 
 
                 pictureBox_InterArea_COCs_C1.Visible = true;
