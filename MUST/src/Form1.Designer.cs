@@ -32,7 +32,7 @@ namespace MUST
             System.Windows.Forms.DataVisualization.Charting.Legend legend7 = new System.Windows.Forms.DataVisualization.Charting.Legend();
             this.chart_sourcefunction = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.outputChartToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tableLayoutPanel_result_chart = new System.Windows.Forms.TableLayoutPanel();
             this.chart_c5 = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.chart_c4 = new System.Windows.Forms.DataVisualization.Charting.Chart();
@@ -460,18 +460,18 @@ namespace MUST
             // 
             this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1});
+            this.outputChartToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.ShowCheckMargin = true;
             this.contextMenuStrip1.Size = new System.Drawing.Size(170, 26);
             this.contextMenuStrip1.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip1Opening);
             // 
-            // toolStripMenuItem1
+            // outputChartToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(169, 22);
-            this.toolStripMenuItem1.Text = "Output Chart";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.outputChartToolStripMenuItem.Name = "outputChartToolStripMenuItem";
+            this.outputChartToolStripMenuItem.Size = new System.Drawing.Size(169, 22);
+            this.outputChartToolStripMenuItem.Text = "Output Chart";
+            this.outputChartToolStripMenuItem.Click += new System.EventHandler(this.outputChartToolStripMenuItem_Click);
             // 
             // tableLayoutPanel_result_chart
             // 

@@ -10,7 +10,7 @@ namespace MUST
 {
     public partial class Form1 : Form
     {
-        private void tableLayoutPanel6_VisibleChanged(object sender, EventArgs e)
+        private void panel_Result_VisibleChanged(object sender, EventArgs e)
         {
             if (tableLayoutPanel_result_chart.Visible)
             {
@@ -613,11 +613,12 @@ namespace MUST
 
         private void contextMenuStrip1Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Keeps the name of the chart the menu was opened on, for toolStripMenuItem1_Click.
+            // Keeps the name of the chart the menu was opened on, for
+            // outputChartToolStripMenuItem_Click.
             whichcontrol_name = contextMenuStrip1.SourceControl.Name;
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void outputChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "PNG Image|*.png";

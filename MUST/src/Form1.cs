@@ -202,7 +202,7 @@ namespace MUST
         private Chart chart_result_together;
         private DirectoryEntry directoryEntry1;
         private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem outputChartToolStripMenuItem;
         private MenuStrip menuStrip1;
         private ToolStripMenuItem 文件ToolStripMenuItem;
         private ToolStripMenuItem fileToolStripMenuItem;

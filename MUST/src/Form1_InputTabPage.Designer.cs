@@ -497,7 +497,7 @@ namespace MUST
             this.panel_Result.Name = "panel_Result";
             this.panel_Result.Size = new System.Drawing.Size(1167, 339);
             this.panel_Result.TabIndex = 11;
-            this.panel_Result.VisibleChanged += new System.EventHandler(this.tableLayoutPanel6_VisibleChanged);
+            this.panel_Result.VisibleChanged += new System.EventHandler(this.panel_Result_VisibleChanged);
             //
             // panel7
             //

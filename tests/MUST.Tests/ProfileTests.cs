@@ -134,7 +134,7 @@ namespace MUST.Tests
                 VisitPagesAndRun(form);
                 Chart chart = Harness.Get<Chart>(form, "chart_c1");
                 RightClick(chart);
-                Harness.Get<ToolStripMenuItem>(form, "toolStripMenuItem1").PerformClick();
+                Harness.Get<ToolStripMenuItem>(form, "outputChartToolStripMenuItem").PerformClick();
                 Application.DoEvents();
 
                 using (Bitmap picture = new Bitmap(path))
