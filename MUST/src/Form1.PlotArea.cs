@@ -77,12 +77,12 @@ namespace MUST
                                 // keeps whatever it held before and only plotarea is updated.
                                 if (dataGridView_Input_PlotType.RowCount > 2 && dataGridView_Input_PlotType.Rows[2].Cells[1].Value != null)
                                 {
-                                    if (Double.TryParse(dataGridView_Input_PlotType.Rows[2].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                    if (Double.TryParse(dataGridView_Input_PlotType.Rows[2].Cells[1].Value.ToString(), out double plottypetime))
                                     {
                                         // Zero is allowed; only strictly negative values are
                                         // refused. The reset value 20.0 is non-negative, so the
                                         // event that the reset raises passes this check.
-                                        if (plottypeyzcoordinateDIFOP < 0)
+                                        if (plottypetime < 0)
                                         {
                                             MessageBox.Show("invalid input. Plot Type Value connot be negative.");
                                             dataGridView_Input_PlotType.Rows[2].Cells[1].Value = "20.0";
@@ -340,11 +340,11 @@ namespace MUST
                             if (dataGridView_Input_PlotType.RowCount > 3 && dataGridView_Input_PlotType.Rows[3].Cells[1].Value != null)
                             {
 
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[3].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[3].Cells[1].Value.ToString(), out double plottypetime))
                                 {
                                     // A negative value resets only row 3 and returns. The geometry
                                     // typed above is then not stored either.
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         MessageBox.Show("Plot Type Value connot be negative.");
                                         dataGridView_Input_PlotType.Rows[3].Cells[1].Value = "20.0";
@@ -431,10 +431,10 @@ namespace MUST
                             // Row 3 again holds the optional Simulationrange value.
                             if (dataGridView_Input_PlotType.RowCount > 3 && dataGridView_Input_PlotType.Rows[3].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[3].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[3].Cells[1].Value.ToString(), out double plottypetime))
                                 {
                                     // Only negatives are refused; 0 is kept.
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         MessageBox.Show("Plot Type Value connot be negative.");
                                         dataGridView_Input_PlotType.Rows[3].Cells[1].Value = "20.0";
@@ -534,9 +534,9 @@ namespace MUST
                             // Row 4 holds the optional Simulationrange value for planes in 2D.
                             if (dataGridView_Input_PlotType.RowCount > 4 && dataGridView_Input_PlotType.Rows[4].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypetime))
                                 {
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         // A negative value resets only row 4. The plane typed
                                         // above is not stored.
@@ -721,9 +721,9 @@ namespace MUST
                             // Row 4 holds the optional Simulationrange value.
                             if (dataGridView_Input_PlotType.RowCount > 4 && dataGridView_Input_PlotType.Rows[4].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypetime))
                                 {
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         MessageBox.Show("Plot Type Value connot be negative.");
                                         dataGridView_Input_PlotType.Rows[4].Cells[1].Value = "20.0";
@@ -813,9 +813,9 @@ namespace MUST
                             // Row 4 holds the optional Simulationrange value.
                             if (dataGridView_Input_PlotType.RowCount > 4 && dataGridView_Input_PlotType.Rows[4].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypetime))
                                 {
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         MessageBox.Show("Plot Type Value connot be negative.");
                                         dataGridView_Input_PlotType.Rows[4].Cells[1].Value = "20.0";
@@ -903,9 +903,9 @@ namespace MUST
                             // Row 4 holds the optional Simulationrange value.
                             if (dataGridView_Input_PlotType.RowCount > 4 && dataGridView_Input_PlotType.Rows[4].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[4].Cells[1].Value.ToString(), out double plottypetime))
                                 {
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         MessageBox.Show("Plot Type Value connot be negative.");
                                         dataGridView_Input_PlotType.Rows[4].Cells[1].Value = "20.0";
@@ -1000,9 +1000,9 @@ namespace MUST
                             // Simulationrange moves down to row 5 here, after the height row.
                             if (dataGridView_Input_PlotType.RowCount > 5 && dataGridView_Input_PlotType.Rows[5].Cells[1].Value != null)
                             {
-                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[5].Cells[1].Value.ToString(), out double plottypeyzcoordinateDIFOP))
+                                if (Double.TryParse(dataGridView_Input_PlotType.Rows[5].Cells[1].Value.ToString(), out double plottypetime))
                                 {
-                                    if (plottypeyzcoordinateDIFOP < 0)
+                                    if (plottypetime < 0)
                                     {
                                         // A negative value resets only row 5 and returns without
                                         // storing the plane.
