@@ -104,14 +104,11 @@ namespace MUST
                                             }
 
                                             // data
-                                            double aa = sourceconcentration;
-                                            double bb = concentrationdecayrate;
                                             // The decay curve is c = c0 * exp(-k * t), with t
                                             // running from 0 to 20 in whole steps. For example, c0
                                             // = 10 and k = 0.1 give about 3.68 at t = 10 and about
                                             // 1.35 at t = 20.
-                                            double cc = aa * Math.Exp(-bb * number_concentration);
-                                            data[number_concentration] = cc;
+                                            data[number_concentration] = sourceconcentration * Math.Exp(-concentrationdecayrate * number_concentration);
                                         }
                                         else
                                         {
@@ -485,10 +482,7 @@ namespace MUST
                                                         dataGridView_Input_SourceDecay.Rows[i].Cells[2].Value = 0; return;
                                                     }
                                                     // data
-                                                    double aa = sourceconcentration;
-                                                    double bb = concentrationdecayrate;
-                                                    double cc = aa * Math.Exp(-bb * number_concentration);
-                                                    data[number_concentration] = cc;
+                                                    data[number_concentration] = sourceconcentration * Math.Exp(-concentrationdecayrate * number_concentration);
                                                 }
                                                 else
                                                 {
@@ -625,10 +619,7 @@ namespace MUST
                                                 }
                                                 // data
                                                 MUSTProfile.Sourcedecayrate[i] = concentrationdecayrate;
-                                                double aa = sourceconcentration;
-                                                double bb = concentrationdecayrate;
-                                                double cc = aa * Math.Exp(-bb * number_concentration);
-                                                data[number_concentration] = cc;
+                                                data[number_concentration] = sourceconcentration * Math.Exp(-concentrationdecayrate * number_concentration);
                                             }
                                             else
                                             {
